@@ -1,0 +1,11 @@
+namespace EasyTaskControl.Entidade
+{
+	public enum SentidoOrdenacao
+	{
+		/// <summary>
+		/// Crescente is zero, the default sort direction.
+		/// </summary>
+		Crescente		= 0,
+		Decrescente		= 1
+	}
+}
