@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Installs what the build, the tests and the program need on a bare Debian machine with the .NET SDK.
+set -euo pipefail
+PKGS="mono-complete xvfb x11-utils"
+missing=""
+for p in $PKGS; do dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"; done
+if [ -n "$missing" ]; then
+  export DEBIAN_FRONTEND=noninteractive
+  apt-get update -qq
+  apt-get install -y -qq $missing >/dev/null
+fi
