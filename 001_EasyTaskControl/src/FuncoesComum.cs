@@ -7,6 +7,7 @@ using EasyTaskControl.ExceptionControl;
 using EasyTaskControl.Entidade.Configuracoes;
 using EasyTaskControl.Comum;
 using EasyTaskControl.Entidade.Comum;
+using Translating = EasyTaskControl.Entidade.Comum.Translating;
 using Task = EasyTaskControl.Entidade.Task;
 
 namespace EasyTaskControl
@@ -238,7 +239,7 @@ namespace EasyTaskControl
                             else if (sentido == SentidoOrdenacao.Decrescente)
                                 retorno = compare2.DataFim.CompareTo(compare1.DataFim);
                             break;
-                        case TipoOrdenacaoTasks.Descricao:
+                        case TipoOrdenacaoTasks.Nome:
                             if (sentido == SentidoOrdenacao.Crescente)
                                 retorno = compare1.Nome.CompareTo(compare2.Nome);
                             else if (sentido == SentidoOrdenacao.Decrescente)
@@ -512,13 +513,13 @@ namespace EasyTaskControl
             // string.
             switch (Program.configuracoes.currentLanguage)
             {                
-                case Translating.Languages.EnglishUS:
+                case Translating.Languages.English:
                     retorno = "Groups";
                     break;
-                case Translating.Languages.PortugueseBRA:
+                case Translating.Languages.Portuguese:
                     retorno = "Grupos";
                     break;
-                case Translating.Languages.SpanishSPA:
+                case Translating.Languages.Spanish:
                     retorno = "Grupos";
                     break;
             }
@@ -1005,7 +1006,7 @@ namespace EasyTaskControl
             // keep whatever icon they had.
             if(setaCores)
             {
-                if (itemTask.Status == EnumStatus.Aberta || itemTask.Status == EnumStatus.Andamento)
+                if (itemTask.Status == EnumStatus.Pendente || itemTask.Status == EnumStatus.Atrasada)
                 {
                     // Dates are compared by day only. A task due today is not overdue until the
                     // next day.
@@ -1042,7 +1043,7 @@ namespace EasyTaskControl
                         }
                     }
                 }
-                else if (itemTask.Status == EnumStatus.Encerrada)
+                else if (itemTask.Status == EnumStatus.Resolvida)
                 {
                     node.ImageIndex = (int)TreeNodeIcon.Closed;
                     node.SelectedImageIndex = (int)TreeNodeIcon.Closed;
@@ -1345,7 +1346,7 @@ namespace EasyTaskControl
             }
             catch (System.Exception ex)
             {
-                ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao fazer a ordenação da lista de Schedules", new EasyTaskControl.ExceptionControl.Entity.EntWindow("frmAgendarTasks", "OrdenaListas(ListView lista, Entidade.Comum.Comum.TipoOrdenacoes tipoColuna, ref Int32 columOrder, ref SortOrder sentidoOrder, Int32 column)", "Ordena a lista."), ExceptionControl.SystemException.Criticality.Error));                
+                ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao fazer a ordenação da lista de Schedules", new EasyTaskControl.ExceptionControl.Entity.EntWindow("frmAgendarTasks", "OrdenaListas(ListView lista, Entidade.Comum.Comum.TipoOrdenacoes tipoColuna, ref Int32 columOrder, ref SortOrder sentidoOrder, Int32 column)", "Ordena a lista."), ExceptionControl.SystemException.Criticality.Moderate));                
                 MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + "\r\n" + Util.ObtemInnerException(ex, false), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);                
             }
         }
@@ -1420,13 +1421,13 @@ namespace EasyTaskControl
 
             switch (Program.configuracoes.currentLanguage)
             {
-                case Translating.Languages.EnglishUS:
+                case Translating.Languages.English:
                     retorno = "Select...";
                     break;
-                case Translating.Languages.PortugueseBRA:
+                case Translating.Languages.Portuguese:
                     retorno = "Selecione...";
                     break;
-                case Translating.Languages.SpanishSPA:
+                case Translating.Languages.Spanish:
                     retorno = "Seleccione...";
                     break;
             }
@@ -1564,13 +1565,13 @@ namespace EasyTaskControl
                 case DayOfWeek.Friday:
                     switch (Program.configuracoes.currentLanguage)
                     {                       
-                        case Translating.Languages.EnglishUS:
+                        case Translating.Languages.English:
                             returnString = "Friday";
                             break;
-                        case Translating.Languages.PortugueseBRA:
+                        case Translating.Languages.Portuguese:
                             returnString = "Sexta-feira";
                             break;
-                        case Translating.Languages.SpanishSPA:
+                        case Translating.Languages.Spanish:
                             returnString = "Viernes";
                             break;
                     }
@@ -1578,13 +1579,13 @@ namespace EasyTaskControl
                 case DayOfWeek.Monday:
                     switch (Program.configuracoes.currentLanguage)
                     {                        
-                        case Translating.Languages.EnglishUS:
+                        case Translating.Languages.English:
                             returnString = "Monday";
                             break;
-                        case Translating.Languages.PortugueseBRA:
+                        case Translating.Languages.Portuguese:
                             returnString = "Segunda-feira";
                             break;
-                        case Translating.Languages.SpanishSPA:
+                        case Translating.Languages.Spanish:
                             returnString = "Lunes";
                             break;
                     }
@@ -1592,13 +1593,13 @@ namespace EasyTaskControl
                 case DayOfWeek.Saturday:                    
                     switch (Program.configuracoes.currentLanguage)
                     {                        
-                        case Translating.Languages.EnglishUS:
+                        case Translating.Languages.English:
                             returnString = "Saturday";
                             break;
-                        case Translating.Languages.PortugueseBRA:
+                        case Translating.Languages.Portuguese:
                             returnString = "Sábado";
                             break;
-                        case Translating.Languages.SpanishSPA:
+                        case Translating.Languages.Spanish:
                             returnString = "Sábado";
                             break;
                     }
@@ -1606,13 +1607,13 @@ namespace EasyTaskControl
                 case DayOfWeek.Sunday:
                     switch (Program.configuracoes.currentLanguage)
                     {                        
-                        case Translating.Languages.EnglishUS:
+                        case Translating.Languages.English:
                             returnString = "Sunday";
                             break;
-                        case Translating.Languages.PortugueseBRA:
+                        case Translating.Languages.Portuguese:
                             returnString = "Domingo";
                             break;
-                        case Translating.Languages.SpanishSPA:
+                        case Translating.Languages.Spanish:
                             returnString = "Domingo";
                             break;
                     }
@@ -1620,13 +1621,13 @@ namespace EasyTaskControl
                 case DayOfWeek.Thursday:
                     switch (Program.configuracoes.currentLanguage)
                     {
-                        case Translating.Languages.EnglishUS:
+                        case Translating.Languages.English:
                             returnString = "Thursday";
                             break;
-                        case Translating.Languages.PortugueseBRA:
+                        case Translating.Languages.Portuguese:
                             returnString = "Quinta-feira";
                             break;
-                        case Translating.Languages.SpanishSPA:
+                        case Translating.Languages.Spanish:
                             returnString = "Jueves";
                             break;
                     }
@@ -1634,13 +1635,13 @@ namespace EasyTaskControl
                 case DayOfWeek.Tuesday:
                     switch (Program.configuracoes.currentLanguage)
                     {
-                        case Translating.Languages.EnglishUS:
+                        case Translating.Languages.English:
                             returnString = "Tuesday";
                             break;
-                        case Translating.Languages.PortugueseBRA:
+                        case Translating.Languages.Portuguese:
                             returnString = "Terça-feira";
                             break;
-                        case Translating.Languages.SpanishSPA:
+                        case Translating.Languages.Spanish:
                             returnString = "Martes";
                             break;
                     }
@@ -1648,13 +1649,13 @@ namespace EasyTaskControl
                 case DayOfWeek.Wednesday:
                     switch (Program.configuracoes.currentLanguage)
                     {
-                        case Translating.Languages.EnglishUS:
+                        case Translating.Languages.English:
                             returnString = "Wednesday";
                             break;
-                        case Translating.Languages.PortugueseBRA:
+                        case Translating.Languages.Portuguese:
                             returnString = "Quarta-feira";
                             break;
-                        case Translating.Languages.SpanishSPA:
+                        case Translating.Languages.Spanish:
                             returnString = "Miércoles";
                             break;
                     }

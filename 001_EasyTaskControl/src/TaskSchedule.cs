@@ -6,7 +6,7 @@ using EasyTaskControl.Entidade;
 using EasyTaskControl.Processo;
 using EasyTaskControl.Comum;
 using EasyTaskControl.ExceptionControl;
-using EasyTaskControl.ExceptionControl.SystemException;
+using static EasyTaskControl.ExceptionControl.SystemException;
 using EasyTaskControl.ExceptionControl.Entity;
 using System.Text;
 using System.Globalization;
@@ -147,7 +147,7 @@ namespace EasyTaskControl
 
             ExceptionHandler.HandleException(new BusinessException(exception, "Ocorreu um erro de execução do Schedule.",
                                                       new EntLocationClass("EasyTaskControl.TaskSchedule", "ExecutingProcess()", "Executa o processo de leitura do Schedule"),
-                                                                            Criticality.Critically));
+                                                                            Criticality.Critical));
         }
 
         private static void RegisterLog(Exception exception)

@@ -493,13 +493,13 @@ namespace EasyTaskControl
                     // Any language other than these three shows no notice.
                     switch (Program.configuracoes.currentLanguage)
                     {
-                        case EasyTaskControl.Entidade.Comum.Translating.Languages.Inglês:
+                        case EasyTaskControl.Entidade.Comum.Translating.Languages.English:
                             ShowNotify("No results matched");
                             break;
-	                    case EasyTaskControl.Entidade.Comum.Translating.Languages.Português:
+	                    case EasyTaskControl.Entidade.Comum.Translating.Languages.Portuguese:
                             ShowNotify("Nenhum Resultado");
                             break;
-                        case EasyTaskControl.Entidade.Comum.Translating.Languages.Espanhol:
+                        case EasyTaskControl.Entidade.Comum.Translating.Languages.Spanish:
                             ShowNotify("No hay resultados");
                             break;
                     }
@@ -555,13 +555,13 @@ namespace EasyTaskControl
 
             switch (Program.configuracoes.currentLanguage)
             {
-                case EasyTaskControl.Entidade.Comum.Translating.Languages.Inglês:
+                case EasyTaskControl.Entidade.Comum.Translating.Languages.English:
                     toolTip1.ToolTipTitle = "Notification Message";
                     break;
-                case EasyTaskControl.Entidade.Comum.Translating.Languages.Português:
+                case EasyTaskControl.Entidade.Comum.Translating.Languages.Portuguese:
                     toolTip1.ToolTipTitle = "Notificação";
                     break;
-                case EasyTaskControl.Entidade.Comum.Translating.Languages.Espanhol:
+                case EasyTaskControl.Entidade.Comum.Translating.Languages.Spanish:
                     toolTip1.ToolTipTitle = "Notificación";
                     break;
             }

@@ -260,7 +260,7 @@ namespace EasyTaskControl
                 ExceptionHandler.HandleException(new EasyTaskControl.ExceptionControl.ApplicationException(ex, 
                     "Ocorreu um erro ao carregar os esforços para a Task",
                     new EntWindow("frmTask_ucEffort", "LoadCurrentEfforts()", "Carrega a lista de esforços existentes da task"),
-                    EasyTaskControl.ExceptionControl.SystemException.Criticality.Middle));
+                    EasyTaskControl.ExceptionControl.SystemException.Criticality.Moderate));
                 MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + 
                     "\r\n" + Util.ObtemInnerException(ex, false), "Erro",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -301,7 +301,7 @@ namespace EasyTaskControl
 
                 //exclui a horas que estavam incididas do esforço antigo (edição)
                 if (editEffort != null && editEffort.Codigo != 0 && editEffort.Codigo != int.MinValue)
-                    task = pTask.DeduceHoursRealized(editEffort.ExecutedTime, editEffort.Days, editEffort.HoursDay, task, Effort.TypeAction.Delete);
+                    task = pTask.DeduceHoursRealized(editEffort.ExecutedTime, editEffort.Days, editEffort.HoursDay, task, Effort.TypeAction.Remove);
 
                 Effort newEffort = GetDataFromWindow();
                 //grava o novo esforço
@@ -319,7 +319,7 @@ namespace EasyTaskControl
                         ActionPercentualTask(newEffort.ExecutedTime,
                             (ucEffort_txtDias.Text != string.Empty ? Convert.ToInt32(ucEffort_txtDias.Text) : 0),
                             (ucEffort_txtHoraDia.Text != string.Empty ? Convert.ToInt32(ucEffort_txtHoraDia.Text) : 0),
-                            Effort.TypeAction.Include);
+                            Effort.TypeAction.Add);
                 }
                 else
                 {
@@ -483,7 +483,7 @@ namespace EasyTaskControl
                     pTask.UpdateEffort(effort);
                     
                     if (ActionPercentualTask != null)
-                        ActionPercentualTask(effort.ExecutedTime, effort.Days, effort.HoursDay, Effort.TypeAction.Include);                    
+                        ActionPercentualTask(effort.ExecutedTime, effort.Days, effort.HoursDay, Effort.TypeAction.Add);                    
 
                     LoadCurrentEfforts();
                 }
@@ -549,7 +549,7 @@ namespace EasyTaskControl
                         // before the record is removed. This lets subscribers reverse the
                         // percentage while the effort still exists.
                         if (effort.ActionOnTaskPercent && ActionPercentualTask != null)
-                            ActionPercentualTask(effort.ExecutedTime, effort.Days, effort.HoursDay, Effort.TypeAction.Delete);
+                            ActionPercentualTask(effort.ExecutedTime, effort.Days, effort.HoursDay, Effort.TypeAction.Remove);
 
                         //exclui o esforço da task
                         pTask.ExcludeEffort(effort, task);
@@ -584,20 +584,20 @@ namespace EasyTaskControl
             switch (column)
             {
                 case 0: //codigo
-                    return Entidade.Comum.Comum.TipoOrdenacoes.Int;
+                    return Entidade.Comum.Comum.TipoOrdenacoes.Numerica;
                 case 1: //descricao
-                    return Entidade.Comum.Comum.TipoOrdenacoes.String;
+                    return Entidade.Comum.Comum.TipoOrdenacoes.Alfabetica;
                 case 2: //dias
-                    return Entidade.Comum.Comum.TipoOrdenacoes.Int;
+                    return Entidade.Comum.Comum.TipoOrdenacoes.Numerica;
                 case 3: //Horas dia
-                    return Entidade.Comum.Comum.TipoOrdenacoes.Int;
+                    return Entidade.Comum.Comum.TipoOrdenacoes.Numerica;
                 // Hours are stored as fixed-width "HH:mm:ss" text, so sorting them as strings
                 // gives chronological order.
                 case 4: //Horas
-                    return Entidade.Comum.Comum.TipoOrdenacoes.String;
+                    return Entidade.Comum.Comum.TipoOrdenacoes.Alfabetica;
                 
                 default:
-                    return Entidade.Comum.Comum.TipoOrdenacoes.String;
+                    return Entidade.Comum.Comum.TipoOrdenacoes.Alfabetica;
             }            
         }
 

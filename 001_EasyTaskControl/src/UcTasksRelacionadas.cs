@@ -312,21 +312,21 @@ namespace EasyTaskControl
                         {
                             case Entidade.Comum.Translating.Languages.English:
                                 node[0].Text = node[0].Text + "  -  " +
-                                    (relacionada.Tipo == RelacionamentoTask.TipoRelacionamento.NaoObrigatoria ?
+                                    (relacionada.Tipo == RelacionamentoTask.TipoRelacionamento.Normal ?
                                      "No Mandatory Task" : "Mandatory Task");
 
                                 break;
 
-                            case Entidade.Comum.Translating.Languages.Portugues:
+                            case Entidade.Comum.Translating.Languages.Portuguese:
                                 node[0].Text = node[0].Text + "  -  " +
-                                    (relacionada.Tipo == RelacionamentoTask.TipoRelacionamento.NaoObrigatoria ?
+                                    (relacionada.Tipo == RelacionamentoTask.TipoRelacionamento.Normal ?
                                     "Task Não Obrigatória" : "Task Obrigatória");
 
                                 break;
 
                             case Entidade.Comum.Translating.Languages.Spanish:
                                 node[0].Text = node[0].Text + "  -  " +
-                                    (relacionada.Tipo == RelacionamentoTask.TipoRelacionamento.NaoObrigatoria ?
+                                    (relacionada.Tipo == RelacionamentoTask.TipoRelacionamento.Normal ?
                                      "Tarea no es obligatorio" : "Tarea obligatoria");
 
                                 break;
@@ -405,7 +405,7 @@ namespace EasyTaskControl
 
                         }
                         else if (Convert.ToInt32(ucTaskRelacionadas_tvTasks.SelectedNode.Tag) == (int)Task.TipoNo.Grupo ||
-                                 Convert.ToInt32(ucTaskRelacionadas_tvTasks.SelectedNode.Tag) == (int)Task.TipoNo.SubGrupo)
+                                 Convert.ToInt32(ucTaskRelacionadas_tvTasks.SelectedNode.Tag) == (int)Task.TipoNo.Grupo)
                         {
                             DialogResult resultado = MessageBox.Show(Translator.Translate("Msg90", "Deseja realmente excluir todos os relacionamento dentro do grupo selecionado?"), "Questão",
                                                                      MessageBoxButtons.YesNo, MessageBoxIcon.Question);

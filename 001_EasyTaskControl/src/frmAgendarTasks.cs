@@ -5,9 +5,10 @@ using EasyTaskControl.Comum;
 using EasyTaskControl.Entidade;
 using System.Globalization;
 using EasyTaskControl.Entidade.Comum;
+using Translating = EasyTaskControl.Entidade.Comum.Translating;
 using EasyTaskControl.ExceptionControl;
 using EasyTaskControl.ExceptionControl.Entity;
-using EasyTaskControl.ExceptionControl.SystemException;
+using static EasyTaskControl.ExceptionControl.SystemException;
 
 namespace EasyTaskControl
 {
@@ -82,13 +83,13 @@ namespace EasyTaskControl
             // leaves it unchanged.
             switch (Program.configuracoes.currentLanguage)
             {
-                case Translating.Languages.EN:
+                case Translating.Languages.English:
                     Text += " - Tasks Schedule";
                     break;
-                case Translating.Languages.PT:
+                case Translating.Languages.Portuguese:
                     Text += " - Agendamento de Tasks";
                     break;
-                case Translating.Languages.ES:
+                case Translating.Languages.Spanish:
                     Text += " - Programación de Tareas";
                     break;
             }
@@ -741,7 +742,7 @@ namespace EasyTaskControl
             switch (column)
             {
                 case 0:
-                    type = Entidade.Comum.Comum.TipoOrdenacoes.Texto;
+                    type = Entidade.Comum.Comum.TipoOrdenacoes.Alfabetica;
                     break;
                 case 1:
                     type = Entidade.Comum.Comum.TipoOrdenacoes.Data;
@@ -753,10 +754,10 @@ namespace EasyTaskControl
                     type = Entidade.Comum.Comum.TipoOrdenacoes.Data;
                     break;
                 case 4:
-                    type = Entidade.Comum.Comum.TipoOrdenacoes.Texto;
+                    type = Entidade.Comum.Comum.TipoOrdenacoes.Alfabetica;
                     break;
                 default:
-                    type = Entidade.Comum.Comum.TipoOrdenacoes.Texto;
+                    type = Entidade.Comum.Comum.TipoOrdenacoes.Alfabetica;
                     break;
             }
             return type;

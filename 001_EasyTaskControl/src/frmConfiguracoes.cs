@@ -10,7 +10,7 @@ namespace EasyTaskControl {
     using Processo;
     using Comum;
     using ExceptionControl;
-    using ExceptionControl.SystemException;
+    using static ExceptionControl.SystemException;
     using ExceptionControl.Entity;
 
     using EasyTaskControl.Configurations;
@@ -98,7 +98,7 @@ namespace EasyTaskControl {
                 case Languages.Portuguese:
                     this.Text += " - Configurações Gerais";
                     break;
-                case Languages.Spain:
+                case Languages.Spanish:
                     this.Text += " - Configuración General";
                     break;
             }
@@ -125,7 +125,7 @@ namespace EasyTaskControl {
                     this.lstConfigs.Items[3].SubItems[0].Text = "Linguagem";
                     this.lstConfigs.Items[4].SubItems[0].Text = "Lay-Out";
                     break;
-                case Languages.Spain:
+                case Languages.Spanish:
                     this.lstConfigs.Items[0].SubItems[0].Text = "General";
                     this.lstConfigs.Items[1].SubItems[0].Text = "Ordenación";
                     this.lstConfigs.Items[2].SubItems[0].Text = "Schedule";

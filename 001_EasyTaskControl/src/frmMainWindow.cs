@@ -12,7 +12,7 @@ using EasyTaskControl.Entidade.Configuracoes;
 using EasyTaskControl.Entidade.Relatorio;
 using EasyTaskControl.ExceptionControl;
 using EasyTaskControl.ExceptionControl.Entity;
-using EasyTaskControl.ExceptionControl.SystemException;
+using static EasyTaskControl.ExceptionControl.SystemException;
 using EasyTaskControl.Properties;
 using EasyTaskControl.Processo;
 using EasyTaskControl.Processo.Email;
@@ -1009,7 +1009,7 @@ namespace EasyTaskControl
             catch (Exception ex)
             {
                 ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um problema ao efetuar a verificação por novas versoes.",
-                    new EntWindow("frmMainWindow", "VersionCheckerCall", "Verificar por novas versões."), Criticality.Medium));
+                    new EntWindow("frmMainWindow", "VersionCheckerCall", "Verificar por novas versões."), Criticality.Moderate));
             }
             
             // The callback runs on this worker thread, not on the UI thread, whatever the outcome
@@ -1097,12 +1097,12 @@ namespace EasyTaskControl
         {
             switch (Program.configuracoes.currentLanguage)
             {
-                case Languages.ENGLISH:
+                case Languages.English:
                     {
                         Text += " - Main Window";
                         break;
                     }
-                case Languages.PORTUGUESE:
+                case Languages.Portuguese:
                     {
                         Text += " - Tela Principal";
                         break;
@@ -1582,8 +1582,8 @@ namespace EasyTaskControl
                                                                           });
                     if (selectedTask != null)
                     {
-                        toolStripMenuItem8.Enabled = selectedTask.Status == Entidade.EnumStatus.Atrasado || selectedTask.Status == Entidade.EnumStatus.Pendente;
-                        toolDefinirResolvidaPendente.Enabled = selectedTask.Status == Entidade.EnumStatus.Resolvido;
+                        toolStripMenuItem8.Enabled = selectedTask.Status == Entidade.EnumStatus.Atrasada || selectedTask.Status == Entidade.EnumStatus.Pendente;
+                        toolDefinirResolvidaPendente.Enabled = selectedTask.Status == Entidade.EnumStatus.Resolvida;
                     }
                 }
             }

@@ -69,7 +69,7 @@ namespace EasyTaskControl
                     // unlisted language leaves the title as it is.
                     this.Text += " - Search for Tasks";
                     break;
-                case Entidade.Comum.Translating.Languages.Portugues:
+                case Entidade.Comum.Translating.Languages.Portuguese:
                     this.Text += " - Pesquisa Tasks";
                     break;
                 case Entidade.Comum.Translating.Languages.Spanish:
@@ -141,8 +141,8 @@ namespace EasyTaskControl
                     observations = CleanBaseTagsRtf(rtb.Rtf);
                     filtroSearchTask.Observacoes = observations;
 
-                    if (this.frmTask.ckShowSolvedTasks.Checked) { filtroSearchTask.Status = Entidade.EnumStatus.Ativo; }
-                    else { filtroSearchTask.Status = Entidade.EnumStatus.Solvida; }
+                    if (this.frmTask.ckShowSolvedTasks.Checked) { filtroSearchTask.Status = Entidade.EnumStatus.Resolvida; }
+                    else { filtroSearchTask.Status = Entidade.EnumStatus.Pendente; }
 
                     // Each search replaces the previous result list. When nothing is found the
                     // list is null or empty, and the navigation buttons then do nothing.

@@ -203,20 +203,20 @@ namespace EasyTaskControl
                     // The day comes from txtData and the clock time from txtHora; milliseconds are
                     // dropped. Day 15 with 14:30:05 gives day 15 at 14:30:05.
                     novoSchedule.ProximaExecucao = new DateTime(txtData.Value.Year, txtData.Value.Month, txtData.Value.Day, txtHora.Value.Hour, txtHora.Value.Minute, txtHora.Value.Second);
-                    novoSchedule.StatusScheduleTask = Entidade.TaskSchedule.StatusSchedule.ativo;
+                    novoSchedule.StatusScheduleTask = Entidade.TaskSchedule.StatusSchedule.Ativo;
 
                     // Repeticao is left unset when Repetir is unchecked.
                     if (frmAgend_ckRepetir.Checked)
                     {
                         // ValidaSchedule has already required one option when Repetir is checked.
                         if (frmAgend_opTodoDia.Checked)
-                            novoSchedule.Repeticao = Entidade.TaskSchedule.RepeticaoSchedule.Todo_Dia;
+                            novoSchedule.Repeticao = Entidade.TaskSchedule.RepeticaoSchedule.TodoDia;
                         else if (frmAgend_opDiaSemana.Checked)
-                            novoSchedule.Repeticao = Entidade.TaskSchedule.RepeticaoSchedule.Dia_Semana;
+                            novoSchedule.Repeticao = Entidade.TaskSchedule.RepeticaoSchedule.DiaDaSemana;
                         else if (frmAgend_opDiaMes.Checked)
-                            novoSchedule.Repeticao = Entidade.TaskSchedule.RepeticaoSchedule.Dia_Mes;
+                            novoSchedule.Repeticao = Entidade.TaskSchedule.RepeticaoSchedule.DiaDoMes;
                         else
-                            novoSchedule.Repeticao = Entidade.TaskSchedule.RepeticaoSchedule.Nao_Repete;
+                            novoSchedule.Repeticao = Entidade.TaskSchedule.RepeticaoSchedule.UmaVez;
                     }
                 }
             }

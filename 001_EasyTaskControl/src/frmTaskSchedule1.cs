@@ -7,6 +7,7 @@ using System.Media;
 using System.IO;
 using System.Globalization;
 using EasyTaskControl.Entidade.Comum;
+using Translating = EasyTaskControl.Entidade.Comum.Translating;
 
 namespace EasyTaskControl
 {
@@ -196,16 +197,16 @@ namespace EasyTaskControl
         /// </summary>
         private void DefineDisableSchedule(EasyTaskControl.Entidade.TaskSchedule task)
         {
-            // Repetition values other than Diario, Semanal and Mensal are left untouched.
+            // Repetition values other than TodoDia, DiaDaSemana and DiaDoMes are left untouched.
             switch (task.Repeticao)
             {
-                case EasyTaskControl.Entidade.TaskSchedule.RepeticaoSchedule.Diario:
+                case EasyTaskControl.Entidade.TaskSchedule.RepeticaoSchedule.TodoDia:
                     this.HandeReScheduleTask(task, 1);
                     break;
-                case EasyTaskControl.Entidade.TaskSchedule.RepeticaoSchedule.Semanal:
+                case EasyTaskControl.Entidade.TaskSchedule.RepeticaoSchedule.DiaDaSemana:
                     this.HandeReScheduleTask(task, 7);
                     break;
-                case EasyTaskControl.Entidade.TaskSchedule.RepeticaoSchedule.Mensal:
+                case EasyTaskControl.Entidade.TaskSchedule.RepeticaoSchedule.DiaDoMes:
                     // The month length comes from the calendar. From 15 Mar it is 31 days to 15
                     // Apr. From 31 Jan it is 28 days, because AddMonths clamps to 28 Feb in a
                     // non-leap year.
@@ -244,7 +245,7 @@ namespace EasyTaskControl
             // Adds exactly one period. If several periods were missed, the new date can still be
             // in the past. Example: a weekly run due on the 3rd moves to the 10th.
             schedule.ProximaExecucao = schedule.ProximaExecucao.AddDays(days);
-            schedule.StatusScheduleTask = EasyTaskControl.Entidade.TaskSchedule.StatusSchedule.Pendente;
+            schedule.StatusScheduleTask = EasyTaskControl.Entidade.TaskSchedule.StatusSchedule.Ativo;
 
             processTaskSchedule.SalvaSchedule(schedule);
             TaskSchedule.LoadScheduledTasks();
@@ -370,7 +371,7 @@ namespace EasyTaskControl
 
                     // The list is replaced by a fresh query of waiting schedules as of now, not
                     // edited in place.
-                    this.tasks = processTask.ListaTasksSchedule(DateTime.Now, EasyTaskControl.Entidade.EnumStatusSchedule.Aguardando);
+                    this.tasks = processTask.ListaTasksSchedule(DateTime.Now, EasyTaskControl.Entidade.EnumStatusSchedule.Ativo);
                     this.LoadBaseData();
                     this.lstTasks.SelectedItems.Clear();
 
@@ -423,7 +424,7 @@ namespace EasyTaskControl
                         this.DefineDisableSchedule(task);
                     }
 
-                    this.tasks = processTask.ListaTasksSchedule(DateTime.Now, EasyTaskControl.Entidade.EnumStatusSchedule.Aguardando);
+                    this.tasks = processTask.ListaTasksSchedule(DateTime.Now, EasyTaskControl.Entidade.EnumStatusSchedule.Ativo);
                     this.LoadBaseData();
                     this.lstTasks.SelectedItems.Clear();
 
@@ -494,7 +495,7 @@ namespace EasyTaskControl
                         pts.SalvaSchedule(schedule);
                     }
 
-                    this.tasks = processTask.ListaTasksSchedule(DateTime.Now, EasyTaskControl.Entidade.EnumStatusSchedule.Aguardando);
+                    this.tasks = processTask.ListaTasksSchedule(DateTime.Now, EasyTaskControl.Entidade.EnumStatusSchedule.Ativo);
                     this.LoadBaseData();
                     this.lstTasks.SelectedItems.Clear();
                     this.ResetInformationScheduleTaskWindow();
@@ -563,22 +564,22 @@ namespace EasyTaskControl
                 // Cases follow the column order in LoadBaseData. Hidden columns and the delay
                 // column fall through to text.
                 case 0:
-                    tipoOrdenacao = EasyTaskControl.Entidade.Comum.Comum.TipoOrdenacoes.OTipoTexto;
+                    tipoOrdenacao = EasyTaskControl.Entidade.Comum.Comum.TipoOrdenacoes.Alfabetica;
                     break;
                 case 1:
-                    tipoOrdenacao = EasyTaskControl.Entidade.Comum.Comum.TipoOrdenacoes.OTipoDatetime;
+                    tipoOrdenacao = EasyTaskControl.Entidade.Comum.Comum.TipoOrdenacoes.Data;
                     break;
                 case 2:
-                    tipoOrdenacao = EasyTaskControl.Entidade.Comum.Comum.TipoOrdenacoes.OTipoDatetime;
+                    tipoOrdenacao = EasyTaskControl.Entidade.Comum.Comum.TipoOrdenacoes.Data;
                     break;
                 case 3:
-                    tipoOrdenacao = EasyTaskControl.Entidade.Comum.Comum.TipoOrdenacoes.OTipoDatetime;
+                    tipoOrdenacao = EasyTaskControl.Entidade.Comum.Comum.TipoOrdenacoes.Data;
                     break;
                 case 4:
-                    tipoOrdenacao = EasyTaskControl.Entidade.Comum.Comum.TipoOrdenacoes.OTipoTexto;
+                    tipoOrdenacao = EasyTaskControl.Entidade.Comum.Comum.TipoOrdenacoes.Alfabetica;
                     break;
                 default:
-                    tipoOrdenacao = EasyTaskControl.Entidade.Comum.Comum.TipoOrdenacoes.OTipoTexto;
+                    tipoOrdenacao = EasyTaskControl.Entidade.Comum.Comum.TipoOrdenacoes.Alfabetica;
                     break;
             }
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using EasyTaskControl.Entidade.Comum.ConfiguracoesSistema;
 using EasyTaskControl.Processo;
 using EasyTaskControl.Comum;
-using EasyTaskControl.ExceptionControl.SystemException;
+using static EasyTaskControl.ExceptionControl.SystemException;
 using EasyTaskControl.ExceptionControl.Entity;
 using System.IO;
 using EasyTaskControl.Entidade.Comum.Relatorios;
@@ -133,7 +133,7 @@ namespace EasyTaskControl
                 string title = string.Empty;
                 switch (Program.configuracoes.currentLanguage)
                 {
-                    case (EasyTaskControl.Entidade.Comum.Translating.Languages.DefaultLanguage):
+                    case (EasyTaskControl.Entidade.Comum.Translating.Languages.English):
                         title = "Pending Tasks Report";
                         break;
                     case (EasyTaskControl.Entidade.Comum.Translating.Languages.Portuguese):
@@ -153,7 +153,7 @@ namespace EasyTaskControl
                 string title = string.Empty;
                 switch (Program.configuracoes.currentLanguage)
                 {
-                    case (EasyTaskControl.Entidade.Comum.Translating.Languages.DefaultLanguage):
+                    case (EasyTaskControl.Entidade.Comum.Translating.Languages.English):
                         title = "Solved Tasks Report";
                         break;
                     case (EasyTaskControl.Entidade.Comum.Translating.Languages.Portuguese):
@@ -173,7 +173,7 @@ namespace EasyTaskControl
                 string title = string.Empty;
                 switch (Program.configuracoes.currentLanguage)
                 {
-                    case (EasyTaskControl.Entidade.Comum.Translating.Languages.DefaultLanguage):
+                    case (EasyTaskControl.Entidade.Comum.Translating.Languages.English):
                         title = "Overdue Tasks Report";
                         break;
                     case (EasyTaskControl.Entidade.Comum.Translating.Languages.Portuguese):
@@ -279,7 +279,7 @@ namespace EasyTaskControl
 				}
 				catch (Exception ex)
 				{
-					ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao ordenar todas tasks", new EntWindow("frmTasks", "OrdenaTasks()", "Executa: Ordenação de Todas as tasks na lista global de tasks em memória"), Criticality.LowCriticality));
+					ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao ordenar todas tasks", new EntWindow("frmTasks", "OrdenaTasks()", "Executa: Ordenação de Todas as tasks na lista global de tasks em memória"), Criticality.Low));
 					MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + System.Environment.NewLine + Util.ObtemInnerException(ex, false), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
@@ -461,7 +461,7 @@ namespace EasyTaskControl
 				}
 				catch (Exception ex)
 				{
-					ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao mover uma task ou grupo.", new EntWindow("frmTasks", "DragAndDropTreeViewNode()", "Executa: Drag and Drop de uma task ou grupo."), Criticality.LowCriticality));
+					ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao mover uma task ou grupo.", new EntWindow("frmTasks", "DragAndDropTreeViewNode()", "Executa: Drag and Drop de uma task ou grupo."), Criticality.Low));
 					MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + System.Environment.NewLine + Util.ObtemInnerException(ex, false), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					this.Cursor = Cursors.Default;
 				}
@@ -590,7 +590,7 @@ namespace EasyTaskControl
                 }
                 catch (Exception ex)
                 {
-                    EasyTaskControl.ExceptionControl.ExceptionHandler.HandleException(new EasyTaskControl.ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao limpar o formulário", new EntWindow("frmTasks", "LimpaFormulario()", "Executa: Limpeza do formulário de dados da task."), Criticality.LowCriticality));
+                    EasyTaskControl.ExceptionControl.ExceptionHandler.HandleException(new EasyTaskControl.ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao limpar o formulário", new EntWindow("frmTasks", "LimpaFormulario()", "Executa: Limpeza do formulário de dados da task."), Criticality.Low));
                     MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + System.Environment.NewLine + Util.ObtemInnerException(ex, false), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -695,7 +695,7 @@ namespace EasyTaskControl
 				}
 				catch (Exception ex)
 				{
-					ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao cadastrar um novo grupo", new EntWindow("frmTasks", "CadastraNovoGrupo()", "Executa: Cadastro de um novo grupo a partir do prompt."), Criticality.LowCriticality));
+					ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao cadastrar um novo grupo", new EntWindow("frmTasks", "CadastraNovoGrupo()", "Executa: Cadastro de um novo grupo a partir do prompt."), Criticality.Low));
 					MessageBox.Show(Translator.Translate("Msg38", "Ocorreu um erro ao tentar cadastrar o novo Grupo. Detalhes: ") + Util.ObtemInnerException(ex, false), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
@@ -739,7 +739,7 @@ namespace EasyTaskControl
                 }
                 catch (Exception ex)
                 {
-                    ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao cadastrar um novo grupo do template.", new EntWindow("frmTasks", "CadastraNovoGrupoTemplate()", "Executa: Criação de um novo grupo a partir de um template"), Criticality.LowCriticality));
+                    ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao cadastrar um novo grupo do template.", new EntWindow("frmTasks", "CadastraNovoGrupoTemplate()", "Executa: Criação de um novo grupo a partir de um template"), Criticality.Low));
                     MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + System.Environment.NewLine + Util.ObtemInnerException(ex, false), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -799,7 +799,7 @@ namespace EasyTaskControl
 				}
 				catch (Exception ex)
 				{
-					ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao definir uma task como pendente", new EntWindow("frmTasks", "DefinirTaskSelecionadaComoPendente()", "Executa: Define uma task como pendente."), Criticality.LowCriticality));
+					ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao definir uma task como pendente", new EntWindow("frmTasks", "DefinirTaskSelecionadaComoPendente()", "Executa: Define uma task como pendente."), Criticality.Low));
 					MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + Util.ObtemInnerException(ex, false), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
@@ -845,7 +845,7 @@ namespace EasyTaskControl
 				}
 				catch (Exception ex)
 				{
-					ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao definir uma task como resolvida", new EntWindow("frmTasks", "DefineTaskSelecionadaComoResolvida()", "Executa: Define uma task como resolvida."), Criticality.LowCriticality));
+					ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao definir uma task como resolvida", new EntWindow("frmTasks", "DefineTaskSelecionadaComoResolvida()", "Executa: Define uma task como resolvida."), Criticality.Low));
 					MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + System.Environment.NewLine + Util.ObtemInnerException(ex, false), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}

@@ -484,11 +484,11 @@ namespace EasyTaskControl
 
                 task.Nome = Processo.Translator.Translate("Msg72","Nova Task");
                 task.Status = EnumStatus.Pendente;
-                task.AlguemDepende = Dependencia.Resolveu;
+                task.AlguemDepende = Dependencia.Nao;
                 task.DataFim = DateTime.Now;
                 task.DataInicio = DateTime.Now;
-                task.DependeAlguem = Dependencia.Resolveu;
-                task.Prioridade = EnumPrioridade.Normal;
+                task.DependeAlguem = Dependencia.Nao;
+                task.Prioridade = EnumPrioridade.P05;
                 // The new task is saved straight away with defaults. It is then re-read as the
                 // last stored task to obtain its code, which assumes no other insert happens in
                 // between.
@@ -564,7 +564,7 @@ namespace EasyTaskControl
             // Task nodes and anything below them are not walked.
             if (node.Tag.ToString() == "0" || node.Tag.ToString() == "1")
             {
-                nodes.Add(new NodeLista(node.Name, node.IsExpanded ? EstadoNode.Aberto : EstadoNode.Fechado));
+                nodes.Add(new NodeLista(node.Name, node.IsExpanded ? EstadoNode.Toogle : EstadoNode.Collapse));
 
                 if (node.Nodes.Count > 0)
                 {
@@ -591,7 +591,7 @@ namespace EasyTaskControl
                             // check keeps restoring limited to root and group nodes.
                             if (node.Tag.ToString() == "0" || node.Tag.ToString() == "1")
                             {
-                                if (it.Estado == EstadoNode.Aberto)
+                                if (it.Estado == EstadoNode.Toogle)
                                     node.Expand();
                                 else
                                     node.Collapse();

@@ -132,7 +132,7 @@ namespace EasyTaskControl
 
                 Task task;
                 // For a task node the resolve entries are enabled by status: resolving only from
-                // Iniciada or Indefinida, reverting to pending only from Pendente.
+                // Pendente or Atrasada, reverting to pending only from Resolvida.
                 if (tvTasks.SelectedNode.Tag.ToString() == "2")// operacao em uma task
                 {
                     // Tasks are matched by code against the node name, so each task node's Name
@@ -141,9 +141,9 @@ namespace EasyTaskControl
                     if (task != null)
                     {
                         contextMenuStrip1.Items["ctxDefinirResolvida"].Enabled = 
-                            task.Status == EnumStatus.Iniciada || task.Status == EnumStatus.Indefinida;
+                            task.Status == EnumStatus.Pendente || task.Status == EnumStatus.Atrasada;
 
-                        contextMenuStrip1.Items["toolDefinirResolvidaPendente"].Enabled = task.Status == EnumStatus.Pendente;
+                        contextMenuStrip1.Items["toolDefinirResolvidaPendente"].Enabled = task.Status == EnumStatus.Resolvida;
                     }
                 }                
             }
@@ -239,7 +239,7 @@ namespace EasyTaskControl
                                                new EasyTaskControl.ExceptionControl.Entity.EntWindow("frmTasks",
                                                                                     "SalvarTaskComo()",
                                      "Salva a task como - seleção de varios formatos para salvar a task no disco."),
-                                                     EasyTaskControl.ExceptionControl.SystemException.Criticality.medium));
+                                                     EasyTaskControl.ExceptionControl.SystemException.Criticality.Moderate));
 
                 MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + "\r\n" + Util.ObtemInnerException(ex, false),
                                   "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -269,7 +269,7 @@ namespace EasyTaskControl
                                         new EasyTaskControl.ExceptionControl.Entity.EntWindow("frmTasks",
                                                                                  "SalvaTaskComoXML()",
                                            "Executa: Salva uma task no formato XML"),
-                                                EasyTaskControl.ExceptionControl.SystemException.Criticality.medium));
+                                                EasyTaskControl.ExceptionControl.SystemException.Criticality.Moderate));
 
                 MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + "\r\n" + Util.ObtemInnerException(ex, false),
                     "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -374,7 +374,7 @@ namespace EasyTaskControl
                                            new EasyTaskControl.ExceptionControl.Entity.EntWindow("frmTasks",
                                                                                      "AbrirTask()",
                                      "Abre uma task a partir de um arquivo XML."),
-                                                                    EasyTaskControl.ExceptionControl.SystemException.Criticality.medium));
+                                                                    EasyTaskControl.ExceptionControl.SystemException.Criticality.Moderate));
 
                 MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo. Detalhes: ") + Util.ObtemInnerException(ex, false),
                   "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -462,7 +462,7 @@ namespace EasyTaskControl
                                         new EasyTaskControl.ExceptionControl.Entity.EntWindow("frmTasks",
                                                                                  "ReceiveOpenTask()",
                                            "Executa: Recebe uma task aberta a partir de um arquivo."),
-                                                EasyTaskControl.ExceptionControl.SystemException.Criticality.medium));
+                                                EasyTaskControl.ExceptionControl.SystemException.Criticality.Moderate));
 
                 MessageBox.Show(Translator.Translate("Msg96", "Formato de task inválido. Verifique o arquivo e tente novamente pois pode estar corrompido ou não ser uma task válida.") + "\r\n\r\n" +
                     Util.ObtemInnerException(ex, false), "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -505,7 +505,7 @@ namespace EasyTaskControl
                                         new EasyTaskControl.ExceptionControl.Entity.EntWindow("frmTasks",
                                                                                  "SaveNewTaskImported()",
                                      "Executa: Salva os dados de uma task a partir da abertura de um arquivo ao qual o usuário escolheu não sobrescrever os dados."),
-                                                EasyTaskControl.ExceptionControl.SystemException.Criticality.medium));
+                                                EasyTaskControl.ExceptionControl.SystemException.Criticality.Moderate));
 
                 MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + "\r\n" + Util.ObtemInnerException(ex, false),
                     "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -544,7 +544,7 @@ namespace EasyTaskControl
                                                new EasyTaskControl.ExceptionControl.Entity.EntWindow("frmTasks",
                                                                                     "SalvarTodasTasksGrupo()",
                                      "Salva todas as tasks de um determinado grupo."),
-                                                     EasyTaskControl.ExceptionControl.SystemException.Criticality.medium));
+                                                     EasyTaskControl.ExceptionControl.SystemException.Criticality.Moderate));
 
                 MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo. Detalhes: ") + Util.ObtemInnerException(ex, false),
                    "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -622,7 +622,7 @@ namespace EasyTaskControl
                                                new EasyTaskControl.ExceptionControl.Entity.EntWindow("frmTasks",
                                                                                     "CarregaListaTiposOrdenacao()",
                                      "Executa: Salva uma task de um grupo para um formato externo."),
-                                                     EasyTaskControl.ExceptionControl.SystemException.Criticality.medium));
+                                                     EasyTaskControl.ExceptionControl.SystemException.Criticality.Moderate));
 
                 MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + "\r\n" + Util.ObtemInnerException(ex, false),
                 "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -653,7 +653,7 @@ namespace EasyTaskControl
                                                new EasyTaskControl.ExceptionControl.Entity.EntWindow("frmTasks",
                                                                                     "SendSelectedTaskByEMail()",
                                      "Executa: Inicia abertura da tela para enviar uma task por e-mail."),
-                                                     EasyTaskControl.ExceptionControl.SystemException.Criticality.medium));
+                                                     EasyTaskControl.ExceptionControl.SystemException.Criticality.Moderate));
 
                 MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + "\r\n" + Util.ObtemInnerException(ex, false),
                     "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -686,7 +686,7 @@ namespace EasyTaskControl
                                                new EasyTaskControl.ExceptionControl.Entity.EntWindow("frmTasks",
                                                                                     "CompactDataBase()",
                                      "Compacta o arquivo de banco de dados."),
-                                                     EasyTaskControl.ExceptionControl.SystemException.Criticality.medium));
+                                                     EasyTaskControl.ExceptionControl.SystemException.Criticality.Moderate));
 
                 ((frmMainWindow)MdiParent).StartSchedule();
 

@@ -15,17 +15,6 @@ namespace EasyTaskControl
         #region Declarations
 
         /// <summary>
-        /// Tracks whether the last clipboard operation on a task was a copy or a cut; None means
-        /// nothing is pending.
-        /// </summary>
-        private enum ClipBoardAction
-        {
-            None,
-            Copy,
-            Cut
-        }
-
-        /// <summary>
         /// Picks whether a tree operation expands or collapses nodes; the spelling Colapse is used
         /// as the member name.
         /// </summary>

@@ -255,13 +255,13 @@ namespace EasyTaskControl
         {
             switch (Program.configuracoes.currentLanguage)
             {
-                case Entidade.Comum.Translating.Languages.Ingles:
+                case Entidade.Comum.Translating.Languages.English:
                     Text = BASE_WINDOW_NAME;
                     break;
-                case Entidade.Comum.Translating.Languages.Portugues:
+                case Entidade.Comum.Translating.Languages.Portuguese:
                     Text = "EasyTaskControl - Controle de Tarefas";
                     break;
-                case Entidade.Comum.Translating.Languages.Espanhol:
+                case Entidade.Comum.Translating.Languages.Spanish:
                     Text = "EasyTaskControl - Tareas de Control";
                     break;
             }
@@ -389,11 +389,11 @@ namespace EasyTaskControl
             try
             {
                 cmbOrdenacao.DataSource = Processo.Comum.GetEnumTipoOrdenacaoTasks();
-                cmbOrdenacao.SelectedItem = TipoOrdenacaoTasks.SemOrdenacao;
+                cmbOrdenacao.SelectedItem = TipoOrdenacaoTasks.Prioridade;
             }
             catch (Exception ex)
             {
-                ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao carregar a lista de tipos de ordenação", new ExceptionControl.Entity.EntWindow("frmTasks", "CarregaListaTiposOrdenacao()", "Carrega os tipos de ordenação"), ExceptionControl.SystemException.Criticality.CriticidadeBaixa));
+                ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao carregar a lista de tipos de ordenação", new ExceptionControl.Entity.EntWindow("frmTasks", "CarregaListaTiposOrdenacao()", "Carrega os tipos de ordenação"), ExceptionControl.SystemException.Criticality.Low));
                 MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + "\r\n" + Comum.Util.ObtemInnerException(ex, false), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
@@ -403,11 +403,11 @@ namespace EasyTaskControl
             try
             {
                 cmbSentidoOrdenacao.DataSource = Processo.Comum.GetEnumSentidoOrdenacao();
-                cmbSentidoOrdenacao.SelectedItem = SentidoOrdenacao.Desc;
+                cmbSentidoOrdenacao.SelectedItem = SentidoOrdenacao.Decrescente;
             }
             catch (Exception ex)
             {
-                ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao carregar a lista de sentidos de ordenação", new ExceptionControl.Entity.EntWindow("frmTasks", "CarregaListaSentidoOrdenacao()", "Carrega os sentidos de ordenação"), ExceptionControl.SystemException.Criticality.CriticidadeBaixa));
+                ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao carregar a lista de sentidos de ordenação", new ExceptionControl.Entity.EntWindow("frmTasks", "CarregaListaSentidoOrdenacao()", "Carrega os sentidos de ordenação"), ExceptionControl.SystemException.Criticality.Low));
                 MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + "\r\n" + Comum.Util.ObtemInnerException(ex, false), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
@@ -427,7 +427,7 @@ namespace EasyTaskControl
             Processo.Task proc = new Processo.Task();
             // With the checkbox ticked only finished tasks are loaded; otherwise only pending
             // ones.
-            listaTasksGlobal = proc.ListaTasks(ckShowSolvedTasks.Checked ? Entidade.EnumStatus.Finalizada : Entidade.EnumStatus.Pendente);
+            listaTasksGlobal = proc.ListaTasks(ckShowSolvedTasks.Checked ? Entidade.EnumStatus.Resolvida : Entidade.EnumStatus.Pendente);
         }
 
         private void CarregaListaGlobalGrupos()
@@ -532,7 +532,7 @@ namespace EasyTaskControl
             }
             catch (Exception ex)
             {
-                ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao carregar a lista de tasks", new ExceptionControl.Entity.EntWindow("frmTasks", "CarregaListaTasks()", "Carrega as listas de tasks"), ExceptionControl.SystemException.Criticality.CriticidadeBaixa));
+                ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao carregar a lista de tasks", new ExceptionControl.Entity.EntWindow("frmTasks", "CarregaListaTasks()", "Carrega as listas de tasks"), ExceptionControl.SystemException.Criticality.Low));
                 MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + "\r\n" + Comum.Util.ObtemInnerException(ex, false), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
@@ -546,7 +546,7 @@ namespace EasyTaskControl
             }
             catch (Exception ex)
             {
-                ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao carregar a lista de tasks", new ExceptionControl.Entity.EntWindow("frmTasks", "CarregaTasksFromGlobalLists()", "Carrega as listas de tasks"), ExceptionControl.SystemException.Criticality.CriticidadeBaixa));
+                ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao carregar a lista de tasks", new ExceptionControl.Entity.EntWindow("frmTasks", "CarregaTasksFromGlobalLists()", "Carrega as listas de tasks"), ExceptionControl.SystemException.Criticality.Low));
 
                 MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") +
                                 "\r\n" + 

@@ -123,7 +123,7 @@ namespace EasyTaskControl.Comum
         /// <param name="ex">Exception</param>
         /// <param name="full">True para exibir o Statck Trance / False para exibir só a mensagem</param>
         /// <returns>Texto com as mensagens da exception e de suas inner exceptions</returns>
-        public static string  ObtemInnerException(Exception ex,bool full)
+        public static string  ObtemInnerException(Exception ex,bool full = true)
         {
             // With ex null the result is empty; with full true each level contributes
             // ex.ToString(), which already embeds its own inner exceptions, so the text of deeper
@@ -200,12 +200,10 @@ namespace EasyTaskControl.Comum
         /// <returns>Caminho do arquivo XML de configurações</returns>
         private static  string  GetPathXmlConfiguracoes()
         {
-            // The startup path is lower-cased before the replacements so that "Bin\Debug" also
-            // matches; the returned path is therefore lower-case, and when running from a build
-            // output folder the file resolves to the project folder instead.
-            return  Path.Combine (System.Windows.Forms.Application.StartupPath.ToLowerInvariant()
-                                        .Replace("bin\\debug","")
-                                        .Replace("bin\\release",""),"Configuracoes.xml");
+            // "bin\debug" and "bin\release" are removed in any case ("Bin\Debug" also matches), so
+            // when running from a build output folder the file resolves to the project folder
+            // instead; the rest of the path keeps its case.
+            return  Path.Combine (Regex.Replace(System.Windows.Forms.Application.StartupPath, @"bin\\(debug|release)", "", RegexOptions.IgnoreCase),"Configuracoes.xml");
         }
 
 
@@ -267,9 +265,7 @@ namespace EasyTaskControl.Comum
             Regex r = new Regex(@"[a-z]{1}:", RegexOptions.IgnoreCase);
 
             if (!r.IsMatch(nomeArmazenado))  
-              nomeArq =  Path.Combine(System.Windows.Forms.Application.StartupPath.ToLowerInvariant()
-                                .Replace("bin\\debug","")
-                                .Replace("bin\\release",""), nomeArmazenado);
+              nomeArq =  Path.Combine(Regex.Replace(System.Windows.Forms.Application.StartupPath, @"bin\\(debug|release)", "", RegexOptions.IgnoreCase), nomeArmazenado);
             else            
                nomeArq = nomeArmazenado; 
            

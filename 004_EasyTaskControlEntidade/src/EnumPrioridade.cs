@@ -8,8 +8,9 @@ namespace EasyTaskControl.Entidade
 	public enum EnumPrioridade
 	{
 		/// <summary>
-		/// Values run 1 to 10, so zero is not a named priority.
+		/// Priorities run 1 to 10; zero (Todas) is the "no filter" value.
 		/// </summary>
+		Todas	= 0,
 		P01	= 1,
 		P02	= 2,
 		P03	= 3,

@@ -101,6 +101,14 @@ namespace EasyTaskControl.Entidade
         }
 
         /// <summary>
+        /// The key with its modifiers, as KeyEventArgs.KeyData gives it.
+        /// </summary>
+        public Keys KeyData
+        {
+            get { return this.keyCode | (this.controlPressed ? Keys.Control : Keys.None) | (this.shiftPressed ? Keys.Shift : Keys.None) | (this.altPressed ? Keys.Alt : Keys.None); }
+        }
+
+        /// <summary>
         /// Read-only text form of the binding, the same as ToString.
         /// </summary>
         public string TextValue

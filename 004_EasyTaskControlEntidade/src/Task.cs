@@ -170,6 +170,15 @@ namespace EasyTaskControl.Entidade
             }
             set { this.efforts = value; }
         }
+
+        /// <summary>
+        /// Tipo de nó na árvore de tasks; the value is the node's Tag (1 group, 2 task).
+        /// </summary>
+        public enum TipoNo
+        {
+            Grupo = 1,
+            Task = 2
+        }
     }
 
     /// <summary>

@@ -36,12 +36,12 @@ namespace EasyTaskControl.ExceptionControl
         
         /// <summary>
         /// Only this constructor sets window, criticality and BaseException; the message-only
-        /// constructors leave them null or default.
+        /// constructors leave them null or default. Without a criticality it is Critical.
         /// </summary>
         public ApplicationException(Exception baseException,
                                     string message,
                                     EntWindow window,
-                                    SystemException.Criticality criticality)
+                                    SystemException.Criticality criticality = Criticality.Critical)
             : base(baseException, message, criticality)
         {
             this.window = window;

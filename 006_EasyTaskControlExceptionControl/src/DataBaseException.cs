@@ -54,7 +54,7 @@ namespace EasyTaskControl.ExceptionControl
         public DataBaseException(Exception baseException, string message, 
                                                                 EntLocationClass dataClass, 
                                                                 string procedure,
-                                                                Criticality criticality)
+                                                                Criticality criticality = Criticality.Critical)
             : base(baseException,message,criticality)
         {
             // procedure may be null; the report then shows the Stored Procedure label with an

@@ -93,9 +93,9 @@ namespace EasyTaskControl.Persistencia
         /// <summary>
         /// Returns null, not an empty list, for a template without tasks.
         /// </summary>
-        private List<Task> GetTemplateTasks(int idTemplate)
+        private List<Entidade.Task> GetTemplateTasks(int idTemplate)
         {
-            List<Task> lsTask = null;
+            List<Entidade.Task> lsTask = null;
             // This local reader shadows the inherited field. The caller's reader is still open
             // mid-iteration, and reusing the field would replace it and close it in the finally
             // below.
@@ -107,10 +107,10 @@ namespace EasyTaskControl.Persistencia
                 reader = ExecuteReader("sp_TemplateTasks_se", parameters);
                 if (reader != null && reader.HasRows)
                 {
-                    lsTask = new List<Task>();
+                    lsTask = new List<Entidade.Task>();
                     while (reader.Read())
                     {
-                        Task task = new Task();
+                        Entidade.Task task = new Entidade.Task();
                         task.Codigo = MinValueInt(reader["tk_codigo"]);
                         task.Nome = MinValueString(reader["tk_nome"]);
                         // Priority and both dependency flags are stored as integers and cast
@@ -165,7 +165,7 @@ namespace EasyTaskControl.Persistencia
         /// The task is linked through template.Codigo, so the template must already be saved and
         /// carry its code. The task's own Codigo is not sent.
         /// </summary>
-        public void SaveTemplateTask(Entidade.GrupoTemplate template, Task task)
+        public void SaveTemplateTask(Entidade.GrupoTemplate template, Entidade.Task task)
         {
             OleDbParameter[] parameters = new OleDbParameter[5];
             parameters[0] = new OleDbParameter("param_tt_codigo", template.Codigo);

@@ -195,12 +195,12 @@ namespace EasyTaskControl.Persistencia {
                 //@param_tk_descricao, @param_tk_observacoes, @param_tk_prioridade
                 OleDbParameter[] parametros = { 
                                 new OleDbParameter("param_tk_nome", ((filtro.Nome.Trim() != string.Empty) ? (object)filtro.Nome : (object)DBNull.Value)),
-                                new OleDbParameter("param_tk_status", (filtro.Status != EnumStatus.Todos) ? (filtro.Status == EnumStatus.Arquivada ? 1 : (object)Convert.ToInt32(filtro.Status)) : DBNull.Value),
+                                new OleDbParameter("param_tk_status", (filtro.Status != EnumStatus.Todos) ? (filtro.Status == EnumStatus.Atrasada ? 1 : (object)Convert.ToInt32(filtro.Status)) : DBNull.Value),
                                 new OleDbParameter("param_tk_data_inicio", ((filtro.DataInicio != DateTime.MinValue) ? (object)filtro.DataInicio.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.CurrentCulture) : (object)DBNull.Value)),
                                 new OleDbParameter("param_tk_data_fim", ((filtro.DataFim != DateTime.MinValue) ? (object)filtro.DataFim.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.CurrentCulture) : (object)DBNull.Value)),
                                 new OleDbParameter("param_tk_grupo", (filtro.CodigoGrupo != int.MinValue) ? (object)filtro.CodigoGrupo : DBNull.Value),
-                                new OleDbParameter("param_tk_alguem_depende", (filtro.AlguemDepende != Dependencia.Todos) ? (object)filtro.AlguemDepende : DBNull.Value),                                
-                                new OleDbParameter("param_tk_depende_alguem", (filtro.DependeAlguem != Dependencia.Todos) ? (object)filtro.DependeAlguem : DBNull.Value),
+                                new OleDbParameter("param_tk_alguem_depende", (filtro.AlguemDepende != Dependencia.Nenhum) ? (object)filtro.AlguemDepende : DBNull.Value),                                
+                                new OleDbParameter("param_tk_depende_alguem", (filtro.DependeAlguem != Dependencia.Nenhum) ? (object)filtro.DependeAlguem : DBNull.Value),
 
                                 new OleDbParameter("param_tk_descricao", ((filtro.Descricao.Trim() != string.Empty) ? filtro.Descricao : (object)DBNull.Value)) ,
                                 new OleDbParameter("param_tk_observacoes", ((filtro.Observacoes.Trim() != string.Empty) ? (object)filtro.Observacoes : (object)DBNull.Value)),
@@ -322,7 +322,7 @@ namespace EasyTaskControl.Persistencia {
                     while (reader.Read()) {
                         RelacionamentoTask rel = new RelacionamentoTask();
                         rel.TaskRelacionada = this.AlimentaDadosTask(reader);
-                        rel.Tipo = (RelacionamentoTask.TipoRelacionamento)this.MinValueInt(reader["tr_codigo_relacionamento"]);
+                        rel.Tipo = (RelacionamentoTask.TipoRelacionamento)this.MinValueInt(reader["tr_tipo_relacionamento"]);
                         rel.Codigo = this.MinValueInt(reader["tr_codigo_relacionamento"]);
                         lstRetorno.Add(rel);
                     }
@@ -378,8 +378,8 @@ namespace EasyTaskControl.Persistencia {
         /// <summary>
         /// Returns the schedule of a task from the first row only, or null when the task has none.
         /// </summary>
-        public TaskSchedule GetTaskScheduled(int idTask) {
-            TaskSchedule schedule = null;
+        public Entidade.TaskSchedule GetTaskScheduled(int idTask) {
+            Entidade.TaskSchedule schedule = null;
             try {
                 OleDbParameter[] parametros = { new OleDbParameter("param_tk_codigo", idTask) };
                 reader = ExecuteReader("sp_ScheduleTask_se", parametros);
@@ -400,8 +400,8 @@ namespace EasyTaskControl.Persistencia {
             return schedule;
         }
 
-        public List<TaskSchedule> ListaTasksSchedule(DateTime dataAtual, EnumStatusSchedule status) {
-            List<TaskSchedule> lstSchedules = null;
+        public List<Entidade.TaskSchedule> ListaTasksSchedule(DateTime dataAtual, EnumStatusSchedule status) {
+            List<Entidade.TaskSchedule> lstSchedules = null;
             try {
                 OleDbParameter[] parametros = { 
                                 new OleDbParameter("param_data_atual",
@@ -411,7 +411,7 @@ namespace EasyTaskControl.Persistencia {
                 reader = ExecuteReader("sp_TasksSchedule_se", parametros);
 
                 if (reader != null && reader.HasRows) {
-                    lstSchedules = new List<TaskSchedule>();
+                    lstSchedules = new List<Entidade.TaskSchedule>();
                     while (reader.Read()) {
                         lstSchedules.Add(AlimentaDadosSchedule(reader));
                     }
@@ -436,8 +436,8 @@ namespace EasyTaskControl.Persistencia {
         /// Failures here skip the central handler and propagate as thrown, but the reader is still
         /// closed.
         /// </summary>
-        public TaskSchedule GetSchedule(int idSchedule) {
-            TaskSchedule schedule = null;
+        public Entidade.TaskSchedule GetSchedule(int idSchedule) {
+            Entidade.TaskSchedule schedule = null;
             try {
                 OleDbParameter[] parametros = { new OleDbParameter("param_ts_codigo", idSchedule) };
                 reader = ExecuteReader("sp_Schedule_se", parametros);
@@ -460,13 +460,13 @@ namespace EasyTaskControl.Persistencia {
         /// AlimentaDadosTask. The schedule procedures must therefore return both sets of columns,
         /// or indexing a missing column throws.
         /// </summary>
-        private TaskSchedule AlimentaDadosSchedule(OleDbDataReader reader) {
-            TaskSchedule schedule = new TaskSchedule();
+        private Entidade.TaskSchedule AlimentaDadosSchedule(OleDbDataReader reader) {
+            Entidade.TaskSchedule schedule = new Entidade.TaskSchedule();
             schedule.Task = this.AlimentaDadosTask(reader);
             schedule.CodigoSchedule = this.MinValueInt(reader["ts_codigo"]);
-            schedule.StatusScheduleTask = (TaskSchedule.StatusSchedule)this.MinValueInt(reader["ts_status"]);
+            schedule.StatusScheduleTask = (Entidade.TaskSchedule.StatusSchedule)this.MinValueInt(reader["ts_status"]);
             schedule.ProximaExecucao = this.MinValueDateTime(reader["ts_proxima_execucao"]);
-            schedule.Repeticao = (TaskSchedule.RepeticaoSchedule)this.MinValueInt(reader["ts_repeticao"]);
+            schedule.Repeticao = (Entidade.TaskSchedule.RepeticaoSchedule)this.MinValueInt(reader["ts_repeticao"]);
             return schedule;
         }
 
@@ -578,7 +578,7 @@ namespace EasyTaskControl.Persistencia {
                 ExceptionHandler.HandleException(
                     new DataBaseException(ex, "Ocorreu um erro ao listar os esforços da tasks",
                         new EntLocationClass("Persistencia.Task", "ListaTaskEffort(Int32 idTask)", "Lista os esforços de uma task."),
-                        "sp_TaskEffort_se", EasyTaskControl.ExceptionControl.SystemException.Criticality.Warning));
+                        "sp_TaskEffort_se", EasyTaskControl.ExceptionControl.SystemException.Criticality.Low));
                 throw ex;
             } finally {
                 if (reader != null) {
@@ -607,7 +607,7 @@ namespace EasyTaskControl.Persistencia {
                 ExceptionHandler.HandleException(
                     new DataBaseException(ex, "Ocorreu um erro ao obter os dados de um esforço da tasks",
                         new EntLocationClass("Persistencia.Task", "GetEffort(Int32 id)", "Obtem os dados de um esforço da tasks."),
-                        "sp_Effort_se", EasyTaskControl.ExceptionControl.SystemException.Criticality.Warning));
+                        "sp_Effort_se", EasyTaskControl.ExceptionControl.SystemException.Criticality.Low));
                 throw ex;
             } finally {
                 if (reader != null) {
@@ -900,7 +900,7 @@ namespace EasyTaskControl.Persistencia {
 
             // Only the sender address is known from the log, so a bare ContaEmail is built just to
             // hold it.
-            email.Conta = new ContaEmail();
+            email.Conta = new Entidade.ContaEmail();
             email.Conta.Email = this.MinValueString(reader["te_de"]);
 
             email.Copia = this.MinValueString(reader["te_copia"]);

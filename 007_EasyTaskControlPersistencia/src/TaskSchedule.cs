@@ -3,7 +3,7 @@ using System;
 using EasyTaskControl.ExceptionControl;
 using System.Data.OleDb;
 using EasyTaskControl.Entidade;
-using EasyTaskControl.ExceptionControl.SystemException;
+using static EasyTaskControl.ExceptionControl.SystemException;
 using EasyTaskControl.ExceptionControl.Entity;
 using EasyTaskControl.Persistencia.AcessoDadosBase;
 
@@ -33,7 +33,7 @@ namespace EasyTaskControl.Persistencia
             }
             catch (Exception ex)
             {
-                ExceptionHandler.HandleException(new DataBaseException(ex, "Ocorreu um erro ao salvar um Schedule", new EntLocationClass("Persistencia.TaskSchedule", "SalvaSchedule(Entidade.TaskSchedule schedule)", "Salva os dados de um Schedule"), "sp_TaskSchedule_in", Criticality.CRITICAL_ALERT));
+                ExceptionHandler.HandleException(new DataBaseException(ex, "Ocorreu um erro ao salvar um Schedule", new EntLocationClass("Persistencia.TaskSchedule", "SalvaSchedule(Entidade.TaskSchedule schedule)", "Salva os dados de um Schedule"), "sp_TaskSchedule_in", Criticality.Critical));
                 throw ex;
             }
         }
@@ -59,7 +59,7 @@ namespace EasyTaskControl.Persistencia
             }
             catch (Exception ex)
             {
-                ExceptionHandler.HandleException(new DataBaseException(ex, "Ocorreu um erro ao atualizar um Schedule", new EntLocationClass("Persistencia.TaskSchedule", "AtualizaSchedule(Entidade.TaskSchedule schedule)", "Atualiza os dados de um Schedule"), "sp_TaskSchedule_up", Criticality.CRITICAL_ALERT));
+                ExceptionHandler.HandleException(new DataBaseException(ex, "Ocorreu um erro ao atualizar um Schedule", new EntLocationClass("Persistencia.TaskSchedule", "AtualizaSchedule(Entidade.TaskSchedule schedule)", "Atualiza os dados de um Schedule"), "sp_TaskSchedule_up", Criticality.Critical));
                 throw ex;
             }
         }

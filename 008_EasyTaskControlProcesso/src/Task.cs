@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using EasyTaskControl.Entidade;
 using EasyTaskControl.Persistencia;
 using System.Windows.Forms;
-using EasyTaskControl.ExceptionControl.SystemException;
+using static EasyTaskControl.ExceptionControl.SystemException;
 using System.IO;
 using System.Text;
 using EasyTaskControl.ExceptionControl;
@@ -60,7 +60,7 @@ namespace EasyTaskControl.Processo
             {
                 ExceptionHandler.HandleException(new BusinessException(ex, "Ocorreu um erro ao converter uma task para o formato XML.",
                     new EntLocationClass("Processo.Task", "ObtemXmlTask(Entidade.Task task)", "Processo que converte todos atributos da entidade Task em um formato XML para ser utilizado na exportação e importação de tasks."),
-                    Criticality.Medium));
+                    Criticality.Moderate));
 
                 throw ex;
             }
@@ -190,7 +190,7 @@ namespace EasyTaskControl.Processo
             {
                 ExceptionHandler.HandleException(new BusinessException(ex, "Ocorreu um erro ao converter um XML de task em um objeto task.",
                     new EntLocationClass("Processo.Task", "ObtemTaskXml(XmlNode nodeTask)", "Converte uma task do formato XML para um objeto do sistema."),
-                    Criticality.Medium));
+                    Criticality.Moderate));
 
                 // Any conversion error, such as a non-numeric code or a missing Effort element, is
                 // turned into the same format exception, with the original error as the inner
@@ -543,7 +543,7 @@ namespace EasyTaskControl.Processo
         /// <param name="dataAtual">Data para buscar tasks a executar</param>
         /// <param name="status">Obtém as tasks no status</param>
         /// <returns>Lista de tasks</returns>
-        public List<TaskSchedule> ListaTasksSchedule(DateTime dataAtual, EnumStatusSchedule status)
+        public List<Entidade.TaskSchedule> ListaTasksSchedule(DateTime dataAtual, EnumStatusSchedule status)
         {
             EasyTaskControl.Persistencia.Task task = new Persistencia.Task();
 
@@ -555,7 +555,7 @@ namespace EasyTaskControl.Processo
         /// </summary>
         /// <param name="idSchedule">Id do schedule</param>
         /// <returns>Retorna o schedule</returns>
-        public TaskSchedule GetSchedule(int idSchedule)
+        public Entidade.TaskSchedule GetSchedule(int idSchedule)
         {
             EasyTaskControl.Persistencia.Task task = new Persistencia.Task();
 
@@ -579,8 +579,8 @@ namespace EasyTaskControl.Processo
 
                 if ((tasksRelacionadas != null) && (tasksRelacionadas.Count > 0))
                 {
-                    // With Todas, any relation at all makes the result false.
-                    if (status == EnumStatus.Todas)
+                    // With Todos, any relation at all makes the result false.
+                    if (status == EnumStatus.Todos)
                         retorno = false;
                     else
                     {
@@ -588,7 +588,7 @@ namespace EasyTaskControl.Processo
                         {
                             // Only dependency relations count. The result is false as soon as one
                             // related task is already in the requested status.
-                            if ((tempRelacionamento.Tipo == RelacionamentoTask.TipoRelacionamento.Dependencia) &&
+                            if ((tempRelacionamento.Tipo == RelacionamentoTask.TipoRelacionamento.Obrigatorio) &&
                                 (tempRelacionamento.TaskRelacionada.Status == status))
                             {
                                 retorno = false;
@@ -1149,7 +1149,7 @@ namespace EasyTaskControl.Processo
                 // Statuses without a case leave the title empty.
                 switch (status)
                 {
-                    case EnumStatus.Todas:
+                    case EnumStatus.Todos:
                         retorno = "Relatório de Todos Status";
 
                         switch (currentLanguage)
@@ -1502,9 +1502,9 @@ namespace EasyTaskControl.Processo
                     // otherwise.
                     string caminho = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(Path.GetTempFileName()) + ((detalhado) ? ".rtf" : ".html"));
 
-                    // Both formats use the Todas title, whatever the statuses in the list.
-                    string saida = (detalhado) ? ParseRtfRelatorioTasks(listaTasks, EnumStatus.Todas, false, currentLanguage) :
-                        ParseHTMLRelatorioTasks(listaTasks, EnumStatus.Todas, false, currentLanguage);
+                    // Both formats use the Todos title, whatever the statuses in the list.
+                    string saida = (detalhado) ? ParseRtfRelatorioTasks(listaTasks, EnumStatus.Todos, false, currentLanguage) :
+                        ParseHTMLRelatorioTasks(listaTasks, EnumStatus.Todos, false, currentLanguage);
 
                     if (detalhado)
                     {
@@ -2232,7 +2232,7 @@ namespace EasyTaskControl.Processo
         /// </summary>
         /// <param name="idTask">Id da task</param>
         /// <returns>Retorna um objeto de scheduled</returns>
-        public TaskSchedule GetTaskScheduled(int idTask)
+        public Entidade.TaskSchedule GetTaskScheduled(int idTask)
         {
             EasyTaskControl.Persistencia.Task p = new Persistencia.Task();
 

@@ -19,7 +19,7 @@ namespace EasyTaskControl.Processo
             Task taskBd = new Task();
             // DateTime.MinValue is passed as the date, so no date bound is meant to narrow the
             // current and scheduled tasks returned.
-            List<Entity.TaskSchedule> lstTaskSchedule = taskBd.ListaTasksSchedule(DateTime.MinValue, Entity.EnumStatusSchedule.Agendado_Vigente);
+            List<Entity.TaskSchedule> lstTaskSchedule = taskBd.ListaTasksSchedule(DateTime.MinValue, Entity.EnumStatusSchedule.Ativo);
             return lstTaskSchedule;
         }
 

@@ -28,16 +28,16 @@ namespace EasyTaskControl.Processo
             {
                 switch (configs.currentLanguage)
                 {
-                    case Entidade.Comum.Translating.Languages.en:
+                    case Entidade.Comum.Translating.Languages.English:
                         // A key missing from the requested culture falls back through parent
                         // cultures to the neutral resources, and yields null only if no resource
                         // set holds it.
                         strTraduzida = Properties.Resources.ResourceManager.GetString(key, new CultureInfo("en-US"));
                         break;
-                    case Entidade.Comum.Translating.Languages.pt:
+                    case Entidade.Comum.Translating.Languages.Portuguese:
                         strTraduzida = Properties.Resources.ResourceManager.GetString(key, new CultureInfo("pt-BR"));
                         break;
-                    case Entidade.Comum.Translating.Languages.es:
+                    case Entidade.Comum.Translating.Languages.Spanish:
                         strTraduzida = Properties.Resources.ResourceManager.GetString(key, new CultureInfo("es-ES"));
                         break;
                 }

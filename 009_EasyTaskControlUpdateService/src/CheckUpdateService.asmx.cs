@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Web.Services;
 using BradeNo.Process;
-using BradeNo.Data.Access;
 using System.Data.SqlClient;
 using System.Configuration;
 using BradeNo.Entity;

@@ -9,7 +9,7 @@ using EasyTaskControl.Entidade;
 using EasyTaskControl.Entidade.Configuracoes;
 using EasyTaskControl.ExceptionControl;
 using EasyTaskControl.ExceptionControl.Entity;
-using EasyTaskControl.ExceptionControl.SystemException;
+using static EasyTaskControl.ExceptionControl.SystemException;
 using EasyTaskControl.Processo;
 #endregion
 

@@ -11,7 +11,7 @@ using System.Runtime.InteropServices;
 using EasyTaskControl.Comum;
 using EasyTaskControl.Entidade;
 using EasyTaskControl.ExceptionControl.Entity;
-using EasyTaskControl.ExceptionControl.SystemException;
+using static EasyTaskControl.ExceptionControl.SystemException;
 using EasyTaskControl.ExceptionControl;
 using ADOX;
 using System.Globalization;
