@@ -15,5 +15,6 @@ fi
 if [ -f start-services.sh ]; then bash start-services.sh; fi
 bash stubs/smtp/start-smtp.sh
 bash stubs/printer/setup-printer.sh
+export PATH="$PWD/stubs/iexplore:$PATH"
 cd 001_EasyTaskControl/bin/Debug
 MONO_IOMAP=all exec mono EasyTaskControl.exe "$@"

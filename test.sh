@@ -3,6 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build EasyTaskControl.sln -nologo -v q -clp:ErrorsOnly
+bash start-services.sh
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
   Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 & XPID=$!
@@ -10,6 +11,7 @@ if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:97
   sleep 1
 fi
+bash stubs/smtp/start-smtp.sh
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
 mono "$RUNNER" tests/bin/Debug/EasyTaskControl.Tests.dll -noshadow -parallel none -xml /tmp/etc-tests.xml

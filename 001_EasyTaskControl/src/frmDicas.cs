@@ -208,7 +208,7 @@ namespace EasyTaskControl
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmDicas));
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.ckDicas = new System.Windows.Forms.CheckBox();
-            this.wbDicas = new System.Windows.Forms.WebBrowser();
+            this.wbDicas = new WebBrowser();
             this.cmdAnterior = new System.Windows.Forms.Button();
             this.cmdProxima = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();

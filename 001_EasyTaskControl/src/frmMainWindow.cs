@@ -15,8 +15,6 @@ using EasyTaskControl.ExceptionControl.Entity;
 using static EasyTaskControl.ExceptionControl.SystemException;
 using EasyTaskControl.Properties;
 using EasyTaskControl.Processo;
-using EasyTaskControl.Processo.Email;
-using EasyTaskControl.ProcScheduleTask;
 using EasyTaskControl.Entidade.Comum.Translating;
 
 namespace EasyTaskControl
@@ -1002,8 +1000,8 @@ namespace EasyTaskControl
             {
                 NewVersionCheckerService.CheckUpdateService webServiceProxy = new NewVersionCheckerService.CheckUpdateService();
                 webServiceProxy.UpdateServiceValidationValue = new NewVersionCheckerService.UpdateServiceValidation();
-                webServiceProxy.UpdateServiceValidationValue.User = "<UPDATE_SERVICE_USER>";
-                webServiceProxy.UpdateServiceValidationValue.Pass = "<UPDATE_SERVICE_PASSWORD>";
+                webServiceProxy.UpdateServiceValidationValue.User = "easytaskcontrolsystem";
+                webServiceProxy.UpdateServiceValidationValue.Pass = "<service-password>";
                 newestVersion = webServiceProxy.CheckNewVersion(Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
             catch (Exception ex)

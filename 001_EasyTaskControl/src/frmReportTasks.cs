@@ -21,7 +21,7 @@ namespace EasyTaskControl
         private System.Windows.Forms.Label lblTitulo;
         private System.Windows.Forms.Button cmdImprimir;
         private System.Windows.Forms.Button cmdVisualizarImpressao;
-        private System.Windows.Forms.WebBrowser wbReport;
+        private WebBrowser wbReport;
         private System.Windows.Forms.PrintDialog printDialog1;
 
         protected override void Dispose(bool disposing)
@@ -42,7 +42,7 @@ namespace EasyTaskControl
             this.cmdImprimir = new System.Windows.Forms.Button();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.cmdVisualizarImpressao = new System.Windows.Forms.Button();
-            this.wbReport = new System.Windows.Forms.WebBrowser();
+            this.wbReport = new WebBrowser();
             this.printDialog1 = new System.Windows.Forms.PrintDialog();
             this.SuspendLayout();
             // 

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using EasyTaskControl.Entidade.Comum.ConfiguracoesSistema;
 using EasyTaskControl.Processo;
 using EasyTaskControl.Comum;
 using static EasyTaskControl.ExceptionControl.SystemException;
 using EasyTaskControl.ExceptionControl.Entity;
 using System.IO;
-using EasyTaskControl.Entidade.Comum.Relatorios;
 using System.Text.RegularExpressions;
 using Microsoft.VisualBasic;
 

@@ -227,7 +227,7 @@ namespace EasyTaskControl
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmVisualizarEmail));
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.txtMensagem = new System.Windows.Forms.WebBrowser();
+            this.txtMensagem = new WebBrowser();
             this.txtStatus = new System.Windows.Forms.TextBox();
             this.label8 = new System.Windows.Forms.Label();
             this.txtPrioridade = new System.Windows.Forms.TextBox();
@@ -440,7 +440,7 @@ namespace EasyTaskControl
         private System.Windows.Forms.ColumnHeader columnHeader2;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.Label lblTamanhoTotal;
-        private System.Windows.Forms.WebBrowser txtMensagem;
+        private WebBrowser txtMensagem;
         #endregion
     }
 }

@@ -870,7 +870,7 @@ namespace EasyTaskControl.Persistencia {
             // These three lines read from the shared reader field, not the parameter, so they
             // depend on the caller passing that same reader.
             task.PrevisaoHoras = this.MinValueInt(reader["tk_previsao_horas"]);
-            task.HorasRealizadas = this.MinValueInt(reader["tk_horas_realizadas"]);
+            task.HorasRealizadas = this.MinValueInt(reader["tk_horas_realizadas"]) != int.MinValue ? Convert.ToDouble(reader["tk_horas_realizadas"]) : int.MinValue;
             task.PercentualRealizado = this.MinValueInt(reader["tk_percentual_realizado"]);
 
             return task;

@@ -158,11 +158,11 @@ namespace EasyTaskControl.Processo
         private static string GetPathXmlUpdates()
         {
             string resultPath = string.Empty;
-            // The path is lowercased before the replacements so that "Bin\Debug" and "bin\debug"
-            // both match; running from the IDE then resolves to the project folder instead of the
-            // output folder. In a deployed install neither pattern occurs and the file is read
-            // from the startup folder itself.
-            resultPath = Path.Combine(Application.StartupPath.ToLowerInvariant().Replace("bin\\debug", "").Replace("bin\\release", ""), "DbUpdates.xml");
+            // "bin\debug" and "bin\release" are removed in any case ("Bin\Debug" also matches), so
+            // running from the IDE resolves to the project folder instead of the output folder; the
+            // rest of the path keeps its case. In a deployed install neither pattern occurs and the
+            // file is read from the startup folder itself.
+            resultPath = Path.Combine(System.Text.RegularExpressions.Regex.Replace(Application.StartupPath, @"bin\\(debug|release)", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase), "DbUpdates.xml");
             return resultPath;
         }
 

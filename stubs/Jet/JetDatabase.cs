@@ -20,7 +20,8 @@ namespace Jet
             // WAL lets several connections read and write at once, even past a reader left open.
             SqliteConnection conexao = new SqliteConnection("Data Source=" + arquivo.Replace('\\', Path.DirectorySeparatorChar) + ";FailIfMissing=True;Journal Mode=WAL");
             conexao.Open();
-            Comando(conexao, "CREATE TABLE IF NOT EXISTS MSysQueries (Name TEXT PRIMARY KEY COLLATE NOCASE, Script TEXT)", new object[0]).ExecuteNonQuery();
+            using (SqliteCommand comando = Comando(conexao, "CREATE TABLE IF NOT EXISTS MSysQueries (Name TEXT PRIMARY KEY COLLATE NOCASE, Script TEXT)", new object[0]))
+                comando.ExecuteNonQuery();
             return conexao;
         }
 
@@ -56,7 +57,8 @@ namespace Jet
         internal static List<object[]> Consulta(SqliteConnection conexao, string sql, params object[] valores)
         {
             List<object[]> linhas = new List<object[]>();
-            using (SqliteDataReader leitor = Comando(conexao, sql, valores).ExecuteReader())
+            using (SqliteCommand comando = Comando(conexao, sql, valores))
+            using (SqliteDataReader leitor = comando.ExecuteReader())
                 while (leitor.Read())
                 {
                     object[] linha = new object[leitor.FieldCount];

@@ -87,9 +87,9 @@ namespace System.Data.OleDb
             return JetDatabase.Comando(connection.Conexao, sql, Parameters.Select(p => p.Value).ToList());
         }
 
-        public int ExecuteNonQuery() { return Comando().ExecuteNonQuery(); }
+        public int ExecuteNonQuery() { using (SqliteCommand comando = Comando()) return comando.ExecuteNonQuery(); }
 
-        public object ExecuteScalar() { return Comando().ExecuteScalar(); }
+        public object ExecuteScalar() { using (SqliteCommand comando = Comando()) return comando.ExecuteScalar(); }
 
         public OleDbDataReader ExecuteReader(CommandBehavior behavior) { return new OleDbDataReader(Comando().ExecuteReader(behavior)); }
     }
@@ -113,7 +113,8 @@ namespace System.Data.OleDb
         public int Fill(DataSet dataSet)
         {
             DataTable tabela = dataSet.Tables.Add();
-            using (SqliteDataReader leitor = selectCommand.Comando().ExecuteReader()) tabela.Load(leitor);
+            using (SqliteCommand comando = selectCommand.Comando())
+            using (SqliteDataReader leitor = comando.ExecuteReader()) tabela.Load(leitor);
             return tabela.Rows.Count;
         }
     }

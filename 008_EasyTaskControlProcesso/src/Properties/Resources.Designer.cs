@@ -58,29 +58,7 @@ namespace EasyTaskControl.Processo.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to &lt;span style=&quot;font:16pt cambria; text-align: center&quot; &gt; {Titulo} &lt;/span&gt;
-        ///
-        ///&lt;br/&gt;
-        ///&lt;span style=&quot;font-weight: bold&quot;&gt;Descrição:&lt;/span&gt;&lt;br/&gt;
-        ///&lt;span&gt;{Descricao}&lt;/span&gt;&lt;br/&gt;
-        ///
-        ///&lt;span style=&quot;font-weight: bold&quot;&gt;Anotações:&lt;/span&gt;
-        ///&lt;span&gt;{Anotacoes}&lt;/span&gt;&lt;br/&gt;
-        ///
-        ///&lt;div id=&quot;divProgramado&quot; &gt;               
-        ///    &lt;span style=&quot;font-weight: bold&quot;&gt; Programado para: &lt;/span&gt;
-        ///    &lt;span&gt;{Data}&lt;/span&gt;
-        ///&lt;/div&gt;
-        ///
-        ///&lt;span&gt;
-        ///    &lt;span style=&quot;font-weight: bold&quot;&gt; Situação: &lt;/span&gt;
-        ///        
-        ///    &lt;div id=&quot;divAberto&quot; &gt;
-        ///        &lt;span&gt;Aberto&lt;/span&gt;
-        ///    &lt;/div&gt;
-        ///    
-        ///    &lt;div id=&quot;divEmAndamento&quot; &gt;
-        /// [rest of string was truncated]&quot;;.
+        ///   Looks up a localized string similar to {\rtf1\ansi\ansicpg1252\deff0{\fonttbl{\f0\fswiss Arial;}} \f0\fs20 [data] [hora]\par ... [titulo_dados_task] ... [value_observacao]\par }.
         /// </summary>
         internal static string templateimprimirtask {
             get {
@@ -89,44 +67,7 @@ namespace EasyTaskControl.Processo.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to &lt;style&gt;
-        ///    #divProgramado{
-        ///       display:none;
-        ///    }
-        ///
-        ///    #divEmAndamento{
-        ///       display:none;
-        ///    }
-        ///
-        ///    #divConcluido{
-        ///       display:none;
-        ///    }
-        ///
-        ///    #
-        ///
-        ///
-        ///
-        ///    {ClassStatus} {
-        ///       display:block;
-        ///    }
-        ///&lt;/style&gt;
-        ///
-        ///
-        ///
-        ///
-        ///&lt;span style=&quot;font:16pt cambria; text-align: center&quot; &gt; 
-        ///    {Status}
-        ///&lt;/span&gt;
-        ///
-        ///&lt;br/&gt;
-        ///&lt;span style=&quot;font-weight: bold&quot;&gt;Descrição:&lt;/span&gt;&lt;br/&gt;
-        ///&lt;span&gt;{Descricao}&lt;/span&gt;&lt;br/&gt;
-        ///
-        ///&lt;span style=&quot;font-weight: bold&quot;&gt;Anotações:&lt;/span&gt;
-        ///&lt;span&gt;{Anotacoes}&lt;/span&gt;&lt;br/&gt;
-        ///
-        ///&lt;div id=&quot;divProgramado&quot; &gt;               
-        ///    &lt;span style=&quot;font-weight: bold&quot;&gt; Programado para: [rest of string was truncated]&quot;;.
+        ///   Looks up a localized string similar to &lt;html&gt; ... [titulo] ... [data] [hora] ... [TituloColum_DataInicio] ... [lista_itens_tasks] [sumario_totalizador] ... &lt;/html&gt;.
         /// </summary>
         internal static string TemplateRelatorioTasks {
             get {
@@ -135,13 +76,7 @@ namespace EasyTaskControl.Processo.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {\rtf1\ansi\ansicpg1252\uc1\htmautsp\deff3\deflang1046{\fonttbl{\f0\froman\fcharset0\fprq2{\*\panose 02020603050405020304}Times New Roman;}
-        ///{\f2\froman Times New Roman;}}
-        ///{\colortbl;\red0\green0\blue0;\red255\green255\blue255;}
-        ///{\stylesheet{\widctlpar\adjustright \f3\cgrid \snext0 Normal;}{\*\cs10 \additive Default Paragraph Font;}}
-        ///{\info{\*\template C:\\Program Files\\Microsoft Office\\Office14\\wordcONV.DLL}{\creatim\yr2007\mo9\dy17\hr19\min14}}
-        ///{\doccomm Document translated using Deja&apos;s RTF Translator, version 1.6, build DTR-BT1258.5F000001, UAR-BT1343.A0000E, BCD-BT1330, PICT0x8003, binary emitted by PrintRTF v1.31a (COM2.0).
-        /// [rest of string was truncated]&quot;;.
+        ///   Looks up a localized string similar to {\rtf1\ansi\ansicpg1252\deff0{\fonttbl{\f0\fswiss Arial;}} ... [titulo] ... [inicio_grupo] [group_name] ... [inicio_dados_task] ... [fim_dados_task] ... [fim_grupo] ... [qtd_total_geral]\par }.
         /// </summary>
         internal static string TemplateRtfRelatorioTasks {
             get {

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="CheckUpdateService.asmx.cs" Class="EasyTaskControl.UpdateService.CheckUpdateService" %>
