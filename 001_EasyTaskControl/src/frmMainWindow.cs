@@ -9,7 +9,6 @@ using System.Threading;
 using System.Windows.Forms;
 using EasyTaskControl.Comum;
 using EasyTaskControl.Entidade.Configuracoes;
-using EasyTaskControl.Entidade.Relatorio;
 using EasyTaskControl.ExceptionControl;
 using EasyTaskControl.ExceptionControl.Entity;
 using static EasyTaskControl.ExceptionControl.SystemException;

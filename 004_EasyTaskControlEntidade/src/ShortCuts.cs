@@ -140,10 +140,9 @@ namespace EasyTaskControl.Entidade
         /// <returns></returns>
         public static string GetPathShortCutConfiguration()
         {
-            // Lowercases the startup path and strips "bin\debug" or "bin\release", so a build run
-            // from the output folder uses the project folder. For example, "C:\App\bin\Debug"
-            // becomes "c:\app\" + "ShortCuts.xml".
-            return Application.StartupPath.ToLowerInvariant().Replace("bin\\debug", "").Replace("bin\\release", "") + "ShortCuts.xml";
+            // Strips "bin\debug" or "bin\release" (any case), so a build run from the output folder
+            // uses the project folder. For example, "C:\App\bin\Debug" becomes "C:\App\ShortCuts.xml".
+            return System.IO.Path.Combine(System.Text.RegularExpressions.Regex.Replace(Application.StartupPath, @"bin\\(debug|release)", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase), "ShortCuts.xml");
         }
 
         /// <summary>
