@@ -315,24 +315,24 @@ namespace EasyTaskControl
                     // is already set. Otherwise the flag is OR-ed in, so each click toggles it.
                     objText.SelectionFont = new System.Drawing.Font(objText.SelectionFont,
                                                                     objText.SelectionFont.Bold
-                                                                        ? objText.SelectionFont.Style -
-                                                                          System.Drawing.FontStyle.Bold
+                                                                        ? (System.Drawing.FontStyle)(objText.SelectionFont.Style -
+                                                                          System.Drawing.FontStyle.Bold)
                                                                         : (objText.SelectionFont.Style |
                                                                            System.Drawing.FontStyle.Bold));
                     break;
                 case TipoFormato.Italic:
                     objText.SelectionFont = new System.Drawing.Font(objText.SelectionFont,
                                                                     objText.SelectionFont.Italic
-                                                                        ? objText.SelectionFont.Style -
-                                                                          System.Drawing.FontStyle.Italic
+                                                                        ? (System.Drawing.FontStyle)(objText.SelectionFont.Style -
+                                                                          System.Drawing.FontStyle.Italic)
                                                                         : (objText.SelectionFont.Style |
                                                                            System.Drawing.FontStyle.Italic));
                     break;
                 case TipoFormato.Underline:
                     objText.SelectionFont = new System.Drawing.Font(objText.SelectionFont,
                                                                     objText.SelectionFont.Underline
-                                                                        ? objText.SelectionFont.Style -
-                                                                          System.Drawing.FontStyle.Underline
+                                                                        ? (System.Drawing.FontStyle)(objText.SelectionFont.Style -
+                                                                          System.Drawing.FontStyle.Underline)
                                                                         : (objText.SelectionFont.Style |
                                                                            System.Drawing.FontStyle.Underline));
                     break;

@@ -75,7 +75,7 @@ namespace EasyTaskControl.Configurations
             this.ForeColor = Color.Black;
             // Children are recoloured the same way DefineForeColor does, so both paths stay in
             // step.
-            Comum.FuncoesComum.ApplyForeChildControls(this.Controls, Color.Black);
+            FuncoesComum.ApplyForeChildControls(this.Controls, Color.Black);
             this.BackColor = SystemColors.Control;
             // The int literal matches the Int32 item and raises DefineFontSize.
             cmbFontSize.SelectedItem = 8;/*Default*/
@@ -98,7 +98,7 @@ namespace EasyTaskControl.Configurations
             if (colorDialog1.ShowDialog(this) == DialogResult.OK)
             {
                 this.ForeColor = colorDialog1.Color;
-                Comum.FuncoesComum.ApplyForeChildControls(this.Controls, colorDialog1.Color);
+                FuncoesComum.ApplyForeChildControls(this.Controls, colorDialog1.Color);
             }
         }
 
