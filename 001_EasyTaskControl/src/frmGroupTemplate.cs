@@ -31,6 +31,7 @@ namespace EasyTaskControl
             {
                 FuncoesComum.CarregaListaPrioridades(cmbPrioridade);
                 FuncoesComum.CarregaListasDependencias(cmbDependeAlguem, cmbAlguemDepende);
+                cmbDependeAlguem.SelectedIndex = cmbAlguemDepende.SelectedIndex = 0;
                 FuncoesComum.LoadCurrentTemplates(lstTemplates, Entidade.GrupoTemplate.GrupoTemplateStatus.Todos);
                 NovoTemplate();
             }

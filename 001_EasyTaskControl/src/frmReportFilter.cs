@@ -36,8 +36,9 @@ namespace EasyTaskControl
             {
                 lblTitulo.Text = titulo;
                 FuncoesComum.CarregaListaPrioridades(cmbPrioridade);
-                // Nenhum, the first item, filters nothing.
                 FuncoesComum.CarregaListasDependencias(cmbDependeAlguem, cmbAlguemDepende);
+                // Nenhum, the first item, filters nothing.
+                cmbDependeAlguem.SelectedIndex = cmbAlguemDepende.SelectedIndex = 0;
                 FuncoesComum.CarregaTreeViewGrupos(new Processo.Task().ListaTodosGrupos(), tvGrupos);
                 tvGrupos.ExpandAll();
             }

@@ -497,10 +497,10 @@ namespace EasyTaskControl
                 SetTaskChanged(false);
                 CarregaListasGlobais();
                 CarregaListaTasks();
-                TreeNode[] nodes = tvTasks.Nodes.Find(task.Codigo.ToString(), true);
-                // After the lists reload, the new node is selected. If it cannot be found, the
+                TreeNode node = GetTaskNode(task);
+                // After the lists reload, the new task node is selected. If it cannot be found, the
                 // first root node is selected instead.
-                tvTasks.SelectedNode = nodes.Length>0 ? nodes[0] : tvTasks.Nodes[0];
+                tvTasks.SelectedNode = node ?? tvTasks.Nodes[0];
                 if (grupo != null)
                 {
                     TreeNode[] nodes2 = tvListaGrupos.Nodes.Find(grupo.Codigo.ToString(), true);

@@ -448,8 +448,8 @@ namespace EasyTaskControl
                         // no node matches, the first root node is selected instead.
                         if (taskXML != null && loadTaskList)
                         {
-                            TreeNode[] node = tvTasks.Nodes.Find(taskXML.Codigo.ToString(), true);
-                            tvTasks.SelectedNode = node != null && node.Length > 0 ? node[0] : tvTasks.Nodes[0];
+                            TreeNode node = GetTaskNode(taskXML);
+                            tvTasks.SelectedNode = node ?? tvTasks.Nodes[0];
                         }                            
                     }
                 }

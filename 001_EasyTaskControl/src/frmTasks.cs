@@ -875,7 +875,7 @@ namespace EasyTaskControl
         private void cmdExpand_Click(object sender, EventArgs e)
         {
             // The same call opens or closes the list according to its current visibility.
-            DefineTamanhoListaGrupos((tvListaGrupos.Visible ? TipoExpand.Expand : TipoExpand.Colapse));
+            DefineTamanhoListaGrupos((tvListaGrupos.Visible ? TipoExpand.Colapse : TipoExpand.Expand));
         }
 
         private void cmdExpand_MouseHover(object sender, EventArgs e)
@@ -890,7 +890,7 @@ namespace EasyTaskControl
 
         private void txtListGrupo_Click(object sender, EventArgs e)
         {
-            DefineTamanhoListaGrupos((tvListaGrupos.Visible ? TipoExpand.Expand : TipoExpand.Colapse));
+            DefineTamanhoListaGrupos((tvListaGrupos.Visible ? TipoExpand.Colapse : TipoExpand.Expand));
         }
 
         private void txtListGrupo_MouseHover(object sender, EventArgs e)
