@@ -724,6 +724,8 @@ namespace EasyTaskControl
                 this.cmbDependeAlguem.SelectedIndex = idxSelectedDependeAlgum;
                 this.cmbAlguemDepende.SelectedIndex = idxSelectedAlguemDepende;
 
+                SetTaskChanged(false);
+
                 TotalizaTasks();
                 
             }
