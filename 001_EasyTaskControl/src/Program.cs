@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using EasyTaskControl.Comum;
 using EasyTaskControl.Entidade;
+using EasyTaskControl.Entidade.Configuracoes;
 using EasyTaskControl.Processo;
 
 namespace EasyTaskControl
@@ -58,7 +60,10 @@ namespace EasyTaskControl
 
             if (configuracoes == null)
             {
-                configuracoes = new Entidade.Configuracoes.System();
+                // Cores como o botão "padrão" de UcConfigLayOut; barras de ferramentas e de status visíveis; aviso sonoro por beep.
+                configuracoes = new Entidade.Configuracoes.System() { ViewToolBar = true, ViewStatusBar = true, PlayBeep = true,
+                    BackColor = new ConfigurationColor(SystemColors.Control.R, SystemColors.Control.G, SystemColors.Control.B),
+                    ForeColor = new ConfigurationColor(0, 0, 0) };
                 Util.SerializaObjeto(typeof(Entidade.Configuracoes.System), configuracoes);
             }
         }

@@ -218,7 +218,7 @@ namespace EasyTaskControl {
                     this.ucConfigLayOut1.UcConfigLayOut_ckBackTransparent.Checked = config.ContainersTransparent;
                     // A stored size of 0 falls back to 8.0. The selection only takes when the
                     // combo holds an item equal to this boxed float.
-                    this.ucConfigLayOut1.cmbFontSize.SelectedItem = (config.FontSize == 0 ? 8.0f : config.FontSize);
+                    this.ucConfigLayOut1.cmbFontSize.SelectedItem = Convert.ToInt32(config.FontSize == 0 ? 8.0f : config.FontSize);
                 }
             } catch (Exception erro) {
                 // Ocorreu um erro ao carregar as configurações atuais.
