@@ -17,34 +17,40 @@ namespace EasyTaskControl.RichTextBoxPrintCtrl
         /// <returns>O índice do primeiro caractere que não coube na página (charTo quando acabou)</returns>
         public int Print(int charFrom, int charTo, PrintPageEventArgs e)
         {
-            RectangleF area = e.MarginBounds;
+            // The margins come in hundredths of an inch; a page drawn in points gets them in points.
+            float escala = e.Graphics.PageUnit == GraphicsUnit.Point ? 0.72f : 1f;
+            RectangleF area = new RectangleF(e.MarginBounds.X * escala, e.MarginBounds.Y * escala, e.MarginBounds.Width * escala, e.MarginBounds.Height * escala);
+            // Its own format: the printer's graphics has an empty clip, so text must not be clipped.
+            StringFormat formato = new StringFormat(StringFormatFlags.NoClip);
+            string texto = Text;
             float y = area.Top;
             int posicao = charFrom;
 
             while (posicao < charTo)
             {
                 // Paragraph = text up to the next line break, or up to charTo.
-                int fim = Text.IndexOf('\n', posicao, charTo - posicao);
+                int fim = texto.IndexOf('\n', posicao, charTo - posicao);
                 int tamanho = (fim < 0 ? charTo : fim) - posicao;
 
                 Select(posicao, 1);
                 Font fonte = SelectionFont ?? Font;
-                string paragrafo = Text.Substring(posicao, tamanho).TrimEnd('\r');
-                if (paragrafo.Length == 0) paragrafo = " ";
+                string paragrafo = texto.Substring(posicao, tamanho).TrimEnd('\r');
+                if (paragrafo.Trim().Length == 0) paragrafo = " ";
 
                 int cabem, linhas;
-                SizeF medida = e.Graphics.MeasureString(paragrafo, fonte, new SizeF(area.Width, area.Bottom - y), StringFormat.GenericTypographic, out cabem, out linhas);
+                SizeF medida = e.Graphics.MeasureString(paragrafo, fonte, new SizeF(area.Width, area.Bottom - y), formato, out cabem, out linhas);
 
                 // Not even one line fits below what is already on the page: go on in the next one.
-                if (cabem == 0 && y > area.Top)
+                if (linhas == 0 && y > area.Top)
                     break;
 
                 using (Brush pincel = new SolidBrush(SelectionColor.IsEmpty ? ForeColor : SelectionColor))
-                    e.Graphics.DrawString(paragrafo.Substring(0, Math.Max(cabem, 1)), fonte, pincel, new RectangleF(area.Left, y, area.Width, medida.Height), StringFormat.GenericTypographic);
+                    e.Graphics.DrawString(paragrafo.Substring(0, Math.Max(cabem, 1)), fonte, pincel, new RectangleF(area.Left, y, area.Width, medida.Height), formato);
 
                 y += medida.Height;
 
-                if (cabem < paragrafo.Length && paragrafo != " ")
+                // Trailing blanks need not fit.
+                if (cabem < paragrafo.TrimEnd().Length)
                 {
                     // The rest of the paragraph goes to the next page.
                     posicao += Math.Max(cabem, 1);

@@ -61,7 +61,11 @@ namespace EasyTaskControl
             try
             {
                 if (this.printDialog1.ShowDialog(this) == DialogResult.OK)
+                {
+                    // The print preview leaves its own controller on the document.
+                    this.printDocument1.PrintController = new StandardPrintController();
                     this.printDocument1.Print();
+                }
             }
             catch (Exception ex)
             {
@@ -100,6 +104,10 @@ namespace EasyTaskControl
 
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
+            // Mono's printer graphics draws in points whatever unit it reports; the preview draws
+            // in its own unit.
+            if (!this.printDocument1.PrintController.IsPreview)
+                e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
             this.proximoCaractere = this.rtbReport.Print(this.proximoCaractere, this.rtbReport.TextLength, e);
             e.HasMorePages = this.proximoCaractere < this.rtbReport.TextLength;
         }

@@ -91,9 +91,12 @@ namespace EasyTaskControl
             try
             {
                 ShortCuts.SaveShortCuts(listaAtalhos);
-                // Re-reading the file updates the bindings in use, then the windows show them.
+                // Re-reading the file updates the bindings in use, then the windows and the main
+                // menu show them.
                 Program.ShortCutList = ShortCuts.GetAll();
                 Program.UpdateRegisteredWindows();
+                if (this.MdiParent is frmMainWindow)
+                    ((frmMainWindow)this.MdiParent).PublishShortCuts();
 
                 MessageBox.Show(Translator.Translate("Msg17", "Dados salvos com sucesso."), "Confirmação", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Close();
