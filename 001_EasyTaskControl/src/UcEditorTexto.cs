@@ -212,6 +212,8 @@ namespace EasyTaskControl
         public void CleanForm()
         {
             txtDescricao.Text = String.Empty;
+            // Mono's SelectionFont throws after text is cleared under a selection.
+            txtDescricao.DeselectAll();
             try
             {
                 // Setting the index runs FormataFontName through SelectedIndexChanged. Any

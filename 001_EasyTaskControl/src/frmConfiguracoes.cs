@@ -210,11 +210,12 @@ namespace EasyTaskControl {
                     this.ucConfigDefault1.UcConfigDefault_ckCheckForUpdates.Checked = config.CheckForUpdates;
                     if (config.CheckForUpdates) { this.ucConfigDefault1.UcConfigDefault_sbCheckNewVersionDays.Value = config.CheckUpdateDays; }
 
-                    // Only red, green and blue are kept, so the colours come back fully opaque.
+                    // Only red, green and blue are kept, so the colours come back fully opaque. A colour
+                    // never saved (null) leaves the control's default.
                     // This control's own BackColor and ForeColor hold the chosen colours, and
                     // ObtemConfiguracoesTela reads them back.
-                    this.ucConfigLayOut1.BackColor = Color.FromArgb(config.BackColor.Red, config.BackColor.Green, config.BackColor.Blue);
-                    this.ucConfigLayOut1.ForeColor = Color.FromArgb(config.ForeColor.Red, config.ForeColor.Green, config.ForeColor.Blue);
+                    if (config.BackColor != null) this.ucConfigLayOut1.BackColor = Color.FromArgb(config.BackColor.Red, config.BackColor.Green, config.BackColor.Blue);
+                    if (config.ForeColor != null) this.ucConfigLayOut1.ForeColor = Color.FromArgb(config.ForeColor.Red, config.ForeColor.Green, config.ForeColor.Blue);
                     this.ucConfigLayOut1.UcConfigLayOut_ckBackTransparent.Checked = config.ContainersTransparent;
                     // A stored size of 0 falls back to 8.0. The selection only takes when the
                     // combo holds an item equal to this boxed float.

@@ -132,7 +132,7 @@ namespace EasyTaskControl
 
                     rtb.Text = this.txtContainsDescription.Text.Trim();
                     // Description and observation terms are turned into RTF by a throwaway
-                    // RichTextBox and cut down to the part after the first "fs17" marker. The name
+                    // RichTextBox and cut down to the part after the first font size marker. The name
                     // term stays plain trimmed text.
                     description = CleanBaseTagsRtf(rtb.Rtf);
                     filtroSearchTask.Descricao = description;
@@ -180,14 +180,15 @@ namespace EasyTaskControl
 
         private String CleanBaseTagsRtf(String value)
         {
-            // The kept text starts right after the first "fs17". Then paragraph marks, closing
-            // braces and line breaks are dropped, leaving only the body fragment.
-            int firstIndex = value.IndexOf("fs17") + 4;
+            // The kept text starts right after the first font size mark ("\fs17" on Windows,
+            // "\fs16" on Mono). Then paragraph marks, closing braces and line breaks are dropped,
+            // leaving only the body fragment.
+            int firstIndex = value.IndexOf(@"\fs") + 5;
             value = value.Substring(firstIndex, value.Length - firstIndex);
 
             value = value.Replace(@"\par", "");
             value = value.Replace(@"}", "");
-            value = value.Replace("\r\n", "");
+            value = value.Replace(Environment.NewLine, "");
             return value;
         }
 
@@ -376,14 +377,14 @@ namespace EasyTaskControl
 
                 rb.Rtf = String.Empty;
                 // An empty Rtf assignment gives the control's default document; the stored search
-                // fragment is inserted into it at 122, and reading Text back gives plain text to
-                // match against the editor text.
-                rb.Rtf = rb.Rtf.Insert(122, this.filtroSearchTask.Descricao);
-                String strDescricaoInsert = rb.Text;
+                // fragment is inserted into it after the font size mark, and reading Text back gives
+                // plain text to match against the editor text.
+                rb.Rtf = rb.Rtf.Insert(rb.Rtf.IndexOf(@"\fs") + 5, this.filtroSearchTask.Descricao);
+                String strDescricaoInsert = rb.Text.Trim();
 
                 rb.Rtf = String.Empty;
-                rb.Rtf = rb.Rtf.Insert(122, this.filtroSearchTask.Observacoes);
-                String strObservacoesInsert = rb.Text;
+                rb.Rtf = rb.Rtf.Insert(rb.Rtf.IndexOf(@"\fs") + 5, this.filtroSearchTask.Observacoes);
+                String strObservacoesInsert = rb.Text.Trim();
 
                 //"pinta de amarelo" a pesquisa na descrição 1
                 if ((!String.IsNullOrEmpty(frmTask.ucEditorTexto1.txtDescricao.Text.Trim())) &&

@@ -656,6 +656,8 @@ namespace EasyTaskControl
 
         private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // Mono opens the menu before NodeMouseClick, so the node under the mouse is selected here.
+            tvTasks.SelectedNode = tvTasks.GetNodeAt(tvTasks.PointToClient(Cursor.Position)) ?? tvTasks.SelectedNode;
             TratarMenuContextoTasks();
         }
 

@@ -725,6 +725,7 @@ namespace EasyTaskControl.Persistencia {
                 if (reader != null && reader.HasRows) {
                     reader.Read();
                     task = this.AlimentaDadosTask(reader);
+                    task.NomeGrupo = this.MinValueString(reader["tg_descricao"]);
                 }
             } catch (Exception ex) {
                 ExceptionHandler.HandleException(

@@ -178,7 +178,7 @@ namespace EasyTaskControl.Processo
                             tempEffort.Codigo = Convert.ToInt32(n.SelectSingleNode("Codigo").InnerText);
                             tempEffort.Days = Convert.ToInt32(n.SelectSingleNode("Days").InnerText);
                             tempEffort.Description = n.SelectSingleNode("Description").InnerText;
-                            tempEffort.ExecutedTime = Convert.ToDateTime(n.SelectSingleNode("ExecutedTime").InnerText);
+                            tempEffort.ExecutedTime = DateTime.ParseExact(n.SelectSingleNode("ExecutedTime").InnerText, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                             tempEffort.HoursDay = Convert.ToInt32(n.SelectSingleNode("HoursDay").InnerText);
 
                             task.Efforts.Add(tempEffort);
@@ -1873,6 +1873,9 @@ namespace EasyTaskControl.Processo
 
                 retorno = retorno.Replace("[inicio_grupo]", "");
                 retorno = retorno.Replace("[fim_grupo]", "");
+
+                // Accented text as RTF Unicode escapes (\uN?), which every RTF reader takes.
+                retorno = System.Text.RegularExpressions.Regex.Replace(retorno, @"[^\x00-\x7F]", m => "\\u" + (short)m.Value[0] + "?");
             }
             catch (Exception ex)
             {
