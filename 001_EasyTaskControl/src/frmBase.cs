@@ -50,6 +50,9 @@ namespace EasyTaskControl
             SetWindowTitle();
             if (MdiParent is frmMainWindow)
                 RegisterToolEvents();
+            // The layout colours saved in the settings, on every window as it opens.
+            if (Program.configuracoes != null && Program.configuracoes.BackColor != null && Program.configuracoes.ForeColor != null)
+                frmConfiguracoes.AplyLayoutColorChanges();
             // Only controls present at load time get the Escape handler. The main window and its
             // permanent task window are not closed by Escape.
             if (!(this is frmTasks || IsMdiContainer))

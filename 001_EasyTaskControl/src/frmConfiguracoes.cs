@@ -283,7 +283,7 @@ namespace EasyTaskControl {
                     // se as configurações de fonte alterarem, aplica as alterações de fonte
                     if (!configuracoes.BackColor.Equals(this.beforeConfig.BackColor) || !configuracoes.ForeColor.Equals(this.beforeConfig.ForeColor) ||
                          configuracoes.FontSize != this.beforeConfig.FontSize || configuracoes.ContainersTransparent != this.beforeConfig.ContainersTransparent) {
-                        this.AplyLayoutColorChanges();
+                        AplyLayoutColorChanges();
                     }
 
                     // se a ordenação mudou, aplica novamente a ordenação na tela de tarefas
@@ -334,7 +334,7 @@ namespace EasyTaskControl {
         /// <summary>
         /// Aplica as configurações de layout no Form
         /// </summary>
-        private void AplyLayoutColorChanges() {
+        internal static void AplyLayoutColorChanges() {
             // Every open form is repainted, this one included. When the option is on, containers
             // get Color.Transparent, otherwise SystemColors.Control.
             foreach (Form frm in Application.OpenForms) {

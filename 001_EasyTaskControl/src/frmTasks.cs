@@ -856,8 +856,10 @@ namespace EasyTaskControl
             {
                 txtListGrupo.Text = tvListaGrupos.SelectedNode.Text;
                 txtListGrupo.SelectAll();
-                // Changing the group counts as a task edit that needs saving.
-                SetTaskChanged(true);
+                // The user changing the group counts as a task edit that needs saving; the lists
+                // selecting it when they reload do not.
+                if (e.Action != TreeViewAction.Unknown)
+                    SetTaskChanged(true);
             }
         }
 

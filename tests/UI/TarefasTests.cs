@@ -294,7 +294,7 @@ namespace EasyTaskControl.Tests.UI
             }
         }
 
-        [Fact(Skip = "Fault: frmTasks.2.cs:351 (group drop) CarregaListaGrupos marks the open task changed (tvListaGrupos_AfterSelect), so CarregaListaTasks asks to save it (Msg75)")]
+        [Fact]
         public void Dropping_a_group_while_a_task_is_open_does_not_ask_to_save_the_unchanged_task()
         {
             Grupo andar = NovoGrupo("Andar"), terreo = NovoGrupo("Térreo");
