@@ -60,8 +60,10 @@ namespace EasyTaskControl
 
             if (configuracoes == null)
             {
-                // Cores como o botão "padrão" de UcConfigLayOut; barras de ferramentas e de status visíveis; aviso sonoro por beep.
+                // Cores como o botão "padrão" de UcConfigLayOut; barras de ferramentas e de status visíveis; aviso sonoro por beep;
+                // o idioma das telas.
                 configuracoes = new Entidade.Configuracoes.System() { ViewToolBar = true, ViewStatusBar = true, PlayBeep = true,
+                    currentLanguage = Entidade.Comum.Translating.Languages.Portuguese,
                     BackColor = new ConfigurationColor(SystemColors.Control.R, SystemColors.Control.G, SystemColors.Control.B),
                     ForeColor = new ConfigurationColor(0, 0, 0) };
                 Util.SerializaObjeto(typeof(Entidade.Configuracoes.System), configuracoes);
