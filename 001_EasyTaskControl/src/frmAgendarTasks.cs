@@ -710,7 +710,7 @@ namespace EasyTaskControl
                     }
                 }
                 else
-                    MessageBox.Show(Processo.Translator.Translate("Msg118", "Selecione um Schedule para editar"),
+                    MessageBox.Show(Processo.Translator.Translate("Msg128", "Selecione um Schedule para editar"),
                     "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             catch (Exception ex)
