@@ -12,6 +12,7 @@ if [ -z "${DISPLAY:-}" ]; then
   sleep 1
 fi
 bash stubs/smtp/start-smtp.sh
+bash stubs/printer/setup-printer.sh
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
 mono "$RUNNER" tests/bin/Debug/EasyTaskControl.Tests.dll -noshadow -parallel none -xml /tmp/etc-tests.xml
