@@ -52,7 +52,7 @@ namespace EasyTaskControl
                 RegisterToolEvents();
             // The layout colours saved in the settings, on every window as it opens.
             if (Program.configuracoes != null && Program.configuracoes.BackColor != null && Program.configuracoes.ForeColor != null)
-                frmConfiguracoes.AplyLayoutColorChanges();
+                frmConfiguracoes.AplyLayoutColorChanges(new[] { this });
             // Only controls present at load time get the Escape handler. The main window and its
             // permanent task window are not closed by Escape.
             if (!(this is frmTasks || IsMdiContainer))

@@ -283,7 +283,7 @@ namespace EasyTaskControl {
                     // se as configurações de fonte alterarem, aplica as alterações de fonte
                     if (!configuracoes.BackColor.Equals(this.beforeConfig.BackColor) || !configuracoes.ForeColor.Equals(this.beforeConfig.ForeColor) ||
                          configuracoes.FontSize != this.beforeConfig.FontSize || configuracoes.ContainersTransparent != this.beforeConfig.ContainersTransparent) {
-                        AplyLayoutColorChanges();
+                        AplyLayoutColorChanges(Application.OpenForms);
                     }
 
                     // se a ordenação mudou, aplica novamente a ordenação na tela de tarefas
@@ -334,10 +334,10 @@ namespace EasyTaskControl {
         /// <summary>
         /// Aplica as configurações de layout no Form
         /// </summary>
-        internal static void AplyLayoutColorChanges() {
-            // Every open form is repainted, this one included. When the option is on, containers
-            // get Color.Transparent, otherwise SystemColors.Control.
-            foreach (Form frm in Application.OpenForms) {
+        internal static void AplyLayoutColorChanges(System.Collections.IEnumerable forms) {
+            // Every form given is repainted (on save, all open forms, this one included). When the
+            // option is on, containers get Color.Transparent, otherwise SystemColors.Control.
+            foreach (Form frm in forms) {
                 frm.BackColor = System.Drawing.Color.FromArgb(Program.configuracoes.BackColor.Red, Program.configuracoes.BackColor.Green, Program.configuracoes.BackColor.Blue);
                 frm.ForeColor = System.Drawing.Color.FromArgb(Program.configuracoes.ForeColor.Red, Program.configuracoes.ForeColor.Green, Program.configuracoes.ForeColor.Blue);
                 FuncoesComum.ApplyForeChildControls(frm.Controls, System.Drawing.Color.FromArgb(Program.configuracoes.ForeColor.Red, Program.configuracoes.ForeColor.Green, Program.configuracoes.ForeColor.Blue));
