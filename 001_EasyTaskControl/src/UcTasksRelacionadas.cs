@@ -301,11 +301,12 @@ namespace EasyTaskControl
                 foreach (RelacionamentoTask relacionada in listaRelacionadas)
                 {
                     //// Procura node correspondente a task
-                    TreeNode[] node = treeView.Nodes.Find(relacionada.TaskRelacionada.Codigo.ToString(), true);
+                    TreeNode[] node = Array.FindAll(treeView.Nodes.Find(relacionada.TaskRelacionada.Codigo.ToString(), true),
+                                                    n => Convert.ToInt32(n.Tag) == (int)Task.TipoNo.Task);
 
-                    // The search covers all levels and relies on task nodes being named with the
-                    // task code. Only the first match gets the label. For a language not listed,
-                    // the text is left unchanged.
+                    // The search covers all levels; task and group nodes are both named with their
+                    // code, so only task nodes are kept. For a language not listed, the text is
+                    // left unchanged.
                     if (node.Length > 0)
                     {
                         switch (Program.configuracoes.currentLanguage)
@@ -405,7 +406,7 @@ namespace EasyTaskControl
 
                         }
                         else if (Convert.ToInt32(ucTaskRelacionadas_tvTasks.SelectedNode.Tag) == (int)Task.TipoNo.Grupo ||
-                                 Convert.ToInt32(ucTaskRelacionadas_tvTasks.SelectedNode.Tag) == (int)Task.TipoNo.Grupo)
+                                 Convert.ToInt32(ucTaskRelacionadas_tvTasks.SelectedNode.Tag) == (int)Task.TipoNo.SubGrupo)
                         {
                             DialogResult resultado = MessageBox.Show(Translator.Translate("Msg90", "Deseja realmente excluir todos os relacionamento dentro do grupo selecionado?"), "Questão",
                                                                      MessageBoxButtons.YesNo, MessageBoxIcon.Question);

@@ -101,7 +101,8 @@ namespace EasyTaskControl
                 else
                 {
                     RichTextBox rtb = new Processo.Task().ObtemRtfObjectFormatedFromTask(task);
-                    rtb.SaveFile(txtDestino.Text, opWord.Checked ? RichTextBoxStreamType.RichText : RichTextBoxStreamType.PlainText);
+                    if (opWord.Checked) rtb.SaveFile(txtDestino.Text, RichTextBoxStreamType.RichText);
+                    else System.IO.File.WriteAllText(txtDestino.Text, rtb.Text, System.Text.Encoding.UTF8);
                 }
 
                 MessageBox.Show(Translator.Translate("Msg78", "Task exportada com sucesso."), "Confirmação", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -305,7 +305,7 @@ namespace EasyTaskControl
                 Processo.Task task = new Processo.Task();
                 RichTextBox rtb = task.ObtemRtfObjectFormatedFromTask(taskToSave);
 
-                rtb.SaveFile(filePath, RichTextBoxStreamType.PlainText);
+                File.WriteAllText(filePath, rtb.Text, System.Text.Encoding.UTF8);
 
                 rtb = null;
             }

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 
 namespace EasyTaskControl.Entidade
@@ -172,12 +172,14 @@ namespace EasyTaskControl.Entidade
         }
 
         /// <summary>
-        /// Tipo de nó na árvore de tasks; the value is the node's Tag (1 group, 2 task).
+        /// Tipo de nó na árvore de tasks; the value is the node's Tag (1 group, 2 task). The trees tag
+        /// sub-groups as groups, so no node carries SubGrupo.
         /// </summary>
         public enum TipoNo
         {
             Grupo = 1,
-            Task = 2
+            Task = 2,
+            SubGrupo = 3
         }
     }
 

@@ -1523,7 +1523,7 @@ namespace EasyTaskControl.Processo
                         FileStream fs = File.Open(caminho, FileMode.OpenOrCreate, FileAccess.Write, FileShare.Write);
 
                         byte[] buf = new byte[saida.Length];
-                        buf = Encoding.ASCII.GetBytes(saida);
+                        buf = Encoding.UTF8.GetBytes(saida);
 
                         fs.Write(buf, 0, buf.Length);
 
@@ -1723,17 +1723,17 @@ namespace EasyTaskControl.Processo
                 #region Detalhes Names Columns
 
                 rtb.Rtf = rtb.Rtf.Replace("[value_id]", taskToSave.Codigo.ToString());
-                // Task values are inserted unescaped into RTF source.
-                rtb.Rtf = rtb.Rtf.Replace("[value_nome]", taskToSave.Nome);
-                rtb.Rtf = rtb.Rtf.Replace("[value_grupo]", taskToSave.NomeGrupo);
+                // Texts that may hold accented letters go in as RTF Unicode escapes.
+                rtb.Rtf = rtb.Rtf.Replace("[value_nome]", EscapaRtf(taskToSave.Nome));
+                rtb.Rtf = rtb.Rtf.Replace("[value_grupo]", EscapaRtf(taskToSave.NomeGrupo));
                 rtb.Rtf = rtb.Rtf.Replace("[value_prioridade]", ((Entidade.EnumPrioridade)taskToSave.Prioridade).ToString());
 
                 rtb.Rtf = rtb.Rtf.Replace("[value_dataInicio]", taskToSave.DataInicio.ToString("dd-MM-yyyy"));
                 rtb.Rtf = rtb.Rtf.Replace("[value_DataFim]", taskToSave.DataFim.ToString("dd-MM-yyyy"));
 
-                rtb.Rtf = rtb.Rtf.Replace("[value_Status]", Comum.GetItemEnumEnumStatus(taskToSave.Status));
-                rtb.Rtf = rtb.Rtf.Replace("[value_DependeAlguem]", Comum.GetItemEnumDependencia(taskToSave.DependeAlguem));
-                rtb.Rtf = rtb.Rtf.Replace("[value_AlguemDepende]", Comum.GetItemEnumDependencia(taskToSave.AlguemDepende));
+                rtb.Rtf = rtb.Rtf.Replace("[value_Status]", EscapaRtf(Comum.GetItemEnumEnumStatus(taskToSave.Status)));
+                rtb.Rtf = rtb.Rtf.Replace("[value_DependeAlguem]", EscapaRtf(Comum.GetItemEnumDependencia(taskToSave.DependeAlguem)));
+                rtb.Rtf = rtb.Rtf.Replace("[value_AlguemDepende]", EscapaRtf(Comum.GetItemEnumDependencia(taskToSave.AlguemDepende)));
                 // int.MinValue is shown as "0" so the "not informed" marker never appears in
                 // print.
                 rtb.Rtf = rtb.Rtf.Replace("[value_PrevisaoHoras]", taskToSave.PrevisaoHoras != int.MinValue ? taskToSave.PrevisaoHoras.ToString() : "0");
@@ -1745,8 +1745,8 @@ namespace EasyTaskControl.Processo
                 rtb.Rtf = rtb.Rtf.Replace("[titulo_descricao]", GetTranslateDescriptionTitle());
                 rtb.Rtf = rtb.Rtf.Replace("[titulo_observacao]", GetTranslateObservationsTitle());
 
-                rtb.Rtf = rtb.Rtf.Replace("[value_descricao]", taskToSave.Descricao);
-                rtb.Rtf = rtb.Rtf.Replace("[value_observacao]", taskToSave.Observacoes);
+                rtb.Rtf = rtb.Rtf.Replace("[value_descricao]", EscapaRtf(taskToSave.Descricao));
+                rtb.Rtf = rtb.Rtf.Replace("[value_observacao]", EscapaRtf(taskToSave.Observacoes));
             }
             catch (Exception ex)
             {
@@ -1808,6 +1808,14 @@ namespace EasyTaskControl.Processo
         public string ObtemCorpoRtfRelatorioTasks(Entidade.Comum.Translating.Languages currentLanguage, Entidade.Task filter)
         {
             return ParseRtfRelatorioTasks(GetReportTaskList(filter), filter.Status, true, currentLanguage);
+        }
+
+        /// <summary>
+        /// Accented text as RTF Unicode escapes (\uN?), which every RTF reader takes.
+        /// </summary>
+        private static string EscapaRtf(string texto)
+        {
+            return System.Text.RegularExpressions.Regex.Replace(texto ?? string.Empty, @"[^\x00-\x7F]", m => "\\u" + (short)m.Value[0] + "?");
         }
 
         /// <summary>
@@ -1874,8 +1882,7 @@ namespace EasyTaskControl.Processo
                 retorno = retorno.Replace("[inicio_grupo]", "");
                 retorno = retorno.Replace("[fim_grupo]", "");
 
-                // Accented text as RTF Unicode escapes (\uN?), which every RTF reader takes.
-                retorno = System.Text.RegularExpressions.Regex.Replace(retorno, @"[^\x00-\x7F]", m => "\\u" + (short)m.Value[0] + "?");
+                retorno = EscapaRtf(retorno);
             }
             catch (Exception ex)
             {

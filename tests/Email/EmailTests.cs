@@ -88,11 +88,16 @@ namespace EasyTaskControl.Tests.Mail
         public void A_task_report_is_sent_detailed_as_rtf_or_else_as_html(bool detalhado, string extensao)
         {
             string destino = Guid.NewGuid().ToString("N") + "@example.com";
-            List<Entidade.Task> tasks = new List<Entidade.Task> { new Entidade.Task { Codigo = 1, Nome = "Pintar a parede", Status = EnumStatus.Pendente } };
+            List<Entidade.Task> tasks = new List<Entidade.Task> { new Entidade.Task { Codigo = 1, Nome = "Reunião de revisão", Status = EnumStatus.Pendente } };
 
-            new Processo.Task().EnviaEmailReportTask(NovoEmail(destino), tasks, Languages.English, detalhado);
+            new Processo.Task().EnviaEmailReportTask(NovoEmail(destino), tasks, Languages.Portuguese, detalhado);
 
-            Assert.Matches(@"filename=\w+" + Regex.Escape(extensao) + @"\s", Recebidos(destino).Single());
+            // The attachment keeps accented letters (issue 11).
+            Match anexo = Regex.Match(Recebidos(destino).Single(), @"filename=\w+" + Regex.Escape(extensao) + @"\s+([A-Za-z0-9+/=\s]+)");
+            string texto = Encoding.UTF8.GetString(Convert.FromBase64String(anexo.Groups[1].Value));
+            if (detalhado) texto = new System.Windows.Forms.RichTextBox { Rtf = texto }.Text;
+            Assert.Contains("Relatório de Todos Status", texto);
+            Assert.Contains("Reunião de revisão", texto);
         }
     }
 }

@@ -156,7 +156,12 @@ namespace EasyTaskControl.Tests.UI
         [Fact]
         public void A_related_task_is_chosen_in_its_dialog_and_removed()
         {
-            Entidade.Task a = NovaTask("Fundação"), b = NovaTask("Paredes");
+            // The related task sits in a group whose code is the task's own (issue 13).
+            Entidade.Task a = NovaTask("Fundação");
+            for (int grupos = NovoGrupo("Andaime").Codigo, tasks = a.Codigo; grupos != tasks; )
+                if (grupos < tasks) grupos = NovoGrupo("Andaime").Codigo; else tasks = NovaTask("Andaime").Codigo;
+            Grupo grupo = NovoGrupo("Obra");
+            Entidade.Task b = NovaTask("Paredes", grupo.Codigo);
             using (Programa p = new Programa())
             {
                 p.Seleciona(a.Codigo);
@@ -165,7 +170,7 @@ namespace EasyTaskControl.Tests.UI
                 p.Clica(relacionadas, "cmdAdicionaRelacionamento");
                 Assert.Equal(b.Codigo, processo.ListaTasksRelacionadas(a.Codigo).Single().TaskRelacionada.Codigo);
                 TreeView arvore = Campo<TreeView>(relacionadas, "ucTaskRelacionadas_tvTasks");
-                Assert.NotNull(p.Na(() => No(arvore, b.Codigo)));
+                Assert.Equal(("Paredes  -  Task Não Obrigatória", "Obra"), p.Na(() => (No(arvore, b.Codigo).Text, No(arvore, grupo.Codigo, "1").Text)));
 
                 p.Respostas.Enqueue(f => f.DialogResult = DialogResult.Yes);
                 p.Na(() => arvore.SelectedNode = No(arvore, b.Codigo));
@@ -341,7 +346,10 @@ namespace EasyTaskControl.Tests.UI
                 p.Respostas.Enqueue(f => { Campo<ComboBox>(f, "cmbFileType").SelectedItem = "Txt"; p.Clica(f, "cmdOK"); });
                 p.Clica(p.Main, "toolStripMenuItem11");
                 Assert.Equal(new[] { a.Codigo + "_Caixas.Txt", b.Codigo + "_Frete.Txt" }.OrderBy(n => n), Directory.GetFiles(pasta).Select(Path.GetFileName).OrderBy(n => n));
-                Assert.Contains("Nome: Frete", File.ReadAllText(Path.Combine(pasta, b.Codigo + "_Frete.Txt")));
+                // The task's RTF and the text file keep accented letters (issue 11).
+                string texto = File.ReadAllText(Path.Combine(pasta, b.Codigo + "_Frete.Txt"));
+                Assert.Contains("Nome: Frete\nGrupo: Mudança\n", texto);
+                Assert.Contains("Descrição da Task\n", texto);
             }
         }
 
@@ -396,17 +404,32 @@ namespace EasyTaskControl.Tests.UI
         [Fact]
         public void The_language_chosen_in_the_settings_is_applied_and_kept_after_a_restart()
         {
+            // The settings panels and the task window's tabs are translated by control name (issue 12).
+            Func<Programa, frmConfiguracoes, string> sentido = (p, janela) =>
+                p.Na(() => Campo<Control>(Campo<Configurations.UcConfigSorting>(janela, "ucConfigSorting1"), "UcConfigSorting_lblSentido").Text);
+            Action<Programa, frmConfiguracoes, Entidade.Comum.Translating.Languages> salva = (p, janela, idioma) =>
+            {
+                p.Na(() => Campo<Configurations.UcConfigTranslations>(janela, "ucConfigTranslations1").cmbLinguagens.SelectedIndex = (int)idioma);
+                p.Clica(janela, "frmConfig_cmdSalvar");
+            };
             using (Programa p = new Programa())
             {
                 Assert.Equal("EasyTaskControl - Tela Principal", p.Na(() => p.Main.Text));
                 p.Clica(p.Main, "configuraçõesToolStripMenuItem");
                 frmConfiguracoes configuracoes = p.Janela<frmConfiguracoes>();
-                p.Na(() => Campo<Configurations.UcConfigTranslations>(configuracoes, "ucConfigTranslations1").cmbLinguagens.SelectedIndex = (int)Entidade.Comum.Translating.Languages.English);
-                p.Clica(configuracoes, "frmConfig_cmdSalvar");
+                salva(p, configuracoes, Entidade.Comum.Translating.Languages.English);
                 Assert.Equal(("EasyTaskControl - Main Window", "EasyTaskControl"), p.Na(() => (p.Main.Text, p.Tasks.Text)));
+                Assert.Equal(("Direction", "Start"), (sentido(p, configuracoes), p.Na(() => Campo<Control>(Campo<UcEffort>(p.Tasks, "ucEffort1"), "ucEffort_cmdIniciar").Text)));
             }
             using (Programa p = new Programa())
+            {
                 Assert.Equal(("EasyTaskControl - Main Window", "EasyTaskControl"), p.Na(() => (p.Main.Text, p.Tasks.Text)));
+                p.Clica(p.Main, "configuraçõesToolStripMenuItem");
+                frmConfiguracoes configuracoes = p.Janela<frmConfiguracoes>();
+                Assert.Equal("Direction", sentido(p, configuracoes));
+                salva(p, configuracoes, Entidade.Comum.Translating.Languages.Portuguese);
+                Assert.Equal("Sentido", sentido(p, configuracoes));
+            }
         }
     }
 }
