@@ -53,6 +53,8 @@ namespace EasyTaskControl
             // The layout colours saved in the settings, on every window as it opens.
             if (Program.configuracoes != null && Program.configuracoes.BackColor != null && Program.configuracoes.ForeColor != null)
                 frmConfiguracoes.AplyLayoutColorChanges(new[] { this });
+            // The saved language, likewise, by control name.
+            Program.TranslateComponents(Name, Controls);
             // Only controls present at load time get the Escape handler. The main window and its
             // permanent task window are not closed by Escape.
             if (!(this is frmTasks || IsMdiContainer))

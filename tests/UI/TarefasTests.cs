@@ -404,9 +404,10 @@ namespace EasyTaskControl.Tests.UI
         [Fact]
         public void The_language_chosen_in_the_settings_is_applied_and_kept_after_a_restart()
         {
-            // The settings panels and the task window's tabs are translated by control name (issue 12).
+            // The settings panels and the task window's tabs are translated by control name (issue 12), also as a window opens (issue 16).
             Func<Programa, frmConfiguracoes, string> sentido = (p, janela) =>
                 p.Na(() => Campo<Control>(Campo<Configurations.UcConfigSorting>(janela, "ucConfigSorting1"), "UcConfigSorting_lblSentido").Text);
+            Func<Programa, string> iniciar = p => p.Na(() => Campo<Control>(Campo<UcEffort>(p.Tasks, "ucEffort1"), "ucEffort_cmdIniciar").Text);
             Action<Programa, frmConfiguracoes, Entidade.Comum.Translating.Languages> salva = (p, janela, idioma) =>
             {
                 p.Na(() => Campo<Configurations.UcConfigTranslations>(janela, "ucConfigTranslations1").cmbLinguagens.SelectedIndex = (int)idioma);
@@ -419,14 +420,14 @@ namespace EasyTaskControl.Tests.UI
                 frmConfiguracoes configuracoes = p.Janela<frmConfiguracoes>();
                 salva(p, configuracoes, Entidade.Comum.Translating.Languages.English);
                 Assert.Equal(("EasyTaskControl - Main Window", "EasyTaskControl"), p.Na(() => (p.Main.Text, p.Tasks.Text)));
-                Assert.Equal(("Direction", "Start"), (sentido(p, configuracoes), p.Na(() => Campo<Control>(Campo<UcEffort>(p.Tasks, "ucEffort1"), "ucEffort_cmdIniciar").Text)));
+                Assert.Equal(("Direction", "Start"), (sentido(p, configuracoes), iniciar(p)));
             }
             using (Programa p = new Programa())
             {
                 Assert.Equal(("EasyTaskControl - Main Window", "EasyTaskControl"), p.Na(() => (p.Main.Text, p.Tasks.Text)));
                 p.Clica(p.Main, "configuraçõesToolStripMenuItem");
                 frmConfiguracoes configuracoes = p.Janela<frmConfiguracoes>();
-                Assert.Equal("Direction", sentido(p, configuracoes));
+                Assert.Equal(("Direction", "Start"), (sentido(p, configuracoes), iniciar(p)));
                 salva(p, configuracoes, Entidade.Comum.Translating.Languages.Portuguese);
                 Assert.Equal("Sentido", sentido(p, configuracoes));
             }
