@@ -1435,6 +1435,17 @@ namespace EasyTaskControl
             return retorno;
         }
 
+        /// <summary>
+        /// Abre o arquivo no programa associado do sistema.
+        /// </summary>
+        /// <param name="caminho">Arquivo a ser aberto</param>
+        public static void AbreArquivo(string caminho)
+        {
+            // Mono finds the desktop's opener (xdg-open) but never starts it: there the file is handed to it by name.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + caminho + "\"");
+            else System.Diagnostics.Process.Start(caminho);
+        }
+
         #region Carrega Listas
 
         /// <summary>

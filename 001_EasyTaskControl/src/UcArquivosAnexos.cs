@@ -89,9 +89,7 @@ namespace EasyTaskControl
                     FileStream stream1 = new FileStream(tempFileName, FileMode.Create, FileAccess.Write, System.IO.FileShare.Write);
                     stream1.Write(dados, 0, dados.Length);
                     stream1.Close();
-                    // Mono finds the desktop's opener (xdg-open) but never starts it: there the file is handed to it by name.
-                    if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + tempFileName + "\"");
-                    else Process.Start(tempFileName);
+                    FuncoesComum.AbreArquivo(tempFileName);
                 }
                 catch (Exception exception1) {
                     MessageBox.Show(EasyTaskControl.Processo.Translator.Translate("Msg93", "Ocorreu um erro durante o processo. Detalhes") + EasyTaskControl.Comum.Util.ObtemInnerException(exception1, false), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -150,10 +150,8 @@ namespace EasyTaskControl
             {
                 String caminhoArquivo = this.lstAnexos.SelectedItems[0].SubItems[0].Text;
 
-                // Mono finds the desktop's opener (xdg-open) but never starts it: there the file is handed to it by name.
                 if(File.Exists(caminhoArquivo))
-                    if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + caminhoArquivo + "\"");
-                    else Process.Start(new ProcessStartInfo(caminhoArquivo));
+                    FuncoesComum.AbreArquivo(caminhoArquivo);
             }
         }
 
