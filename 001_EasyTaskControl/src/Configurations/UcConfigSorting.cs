@@ -118,6 +118,12 @@ namespace EasyTaskControl.Configurations
                 // The item is matched by equality, so the selection takes effect only when the
                 // source holds SentidoOrdenacao values.
                 cmbSentidoOrdenacao.SelectedItem = SentidoOrdenacao.Crescente;
+
+                cmbSentidoOrdenacao1.DataSource = Processo.Comum.GetEnumSentidoOrdenacao();
+                cmbSentidoOrdenacao2.DataSource = Processo.Comum.GetEnumSentidoOrdenacao();
+                cmbSentidoOrdenacao3.DataSource = Processo.Comum.GetEnumSentidoOrdenacao();
+                cmbSentidoOrdenacao4.DataSource = Processo.Comum.GetEnumSentidoOrdenacao();
+                cmbSentidoOrdenacao5.DataSource = Processo.Comum.GetEnumSentidoOrdenacao();
             }
             catch (Exception ex)
             {
