@@ -178,12 +178,12 @@ namespace EasyTaskControl
 
                 if (listaTasks != null)
                 {
-                    // Ungrouped tasks are taken here without a sort call. They keep the order they
-                    // had in listaTasks.
+                    // Ungrouped tasks are taken here and sorted like the grouped ones.
                     grupoRaiz.ListaTasks = listaTasks.FindAll(delegate(Task search)
                     {
                         return search.CodigoGrupo == int.MinValue;
                     }); 
+                    SortTaskList(grupoRaiz.ListaTasks, tipo, sentido);
                 }
 
                 grupoRaiz.ChildGroups.AddRange(listaGrupos);
@@ -384,13 +384,14 @@ namespace EasyTaskControl
                     {
                         // RestoreHiddenNode removes the entry from hideNodes when it finds the
                         // parent, so the index steps back to read the element that moved into slot
-                        // i. If an entry cannot be restored, it is never removed and this loop
-                        // does not end.
-                        RestoreHiddenNode(tvTasks, hideNodes[i]);
-                        i--;
+                        // i. If an entry cannot be restored, it stays and the loop moves on.
+                        HideTreeNode currentHidden = hideNodes[i];
+                        RestoreHiddenNode(tvTasks, currentHidden);
+                        if (!hideNodes.Contains(currentHidden))
+                            i--;
                     }
-                    // After the loop every entry has been removed, so the list is reset to null,
-                    // meaning "nothing hidden".
+                    // After the loop the list is reset to null, meaning "nothing hidden". Entries
+                    // that could not be restored are dropped.
                     hideNodes = null;
                 }
             }
@@ -940,9 +941,11 @@ namespace EasyTaskControl
         /// <param name="tvTasks">TreeView</param>
         private static void CheckTaskPosition(List<Task> listaTasks, TreeNodeCollection nodes, TreeView tvTasks)
         {
-            // Children are visited before the node itself. Moving a task node while this foreach
-            // is enumerating its collection changes that collection.
-            foreach (TreeNode itemNode in nodes)
+            // Children are visited before the node itself. The nodes are copied first, so moving
+            // a task node does not disturb the enumeration.
+            TreeNode[] nodeArray = new TreeNode[nodes.Count];
+            nodes.CopyTo(nodeArray, 0);
+            foreach (TreeNode itemNode in nodeArray)
             {
                 if (itemNode.Nodes.Count > 0)
                     CheckTaskPosition(listaTasks, itemNode.Nodes, tvTasks);
@@ -1404,7 +1407,8 @@ namespace EasyTaskControl
                 if (hiddenParent != null)
                 {
                     FuncoesComum.RestoreHiddenNode(tvTasks, hiddenParent);
-                    FuncoesComum.RestoreHiddenNode(tvTasks, nodeHidden);
+                    if (!hideNodes.Contains(hiddenParent))
+                        FuncoesComum.RestoreHiddenNode(tvTasks, nodeHidden);
                 }
             }
         }
