@@ -315,6 +315,7 @@ namespace EasyTaskControl
                 case TipoFormato.Bold:
                     // Subtracting the flag clears it only because this branch runs when the flag
                     // is already set. Otherwise the flag is OR-ed in, so each click toggles it.
+                    if (objText.SelectionFont != null)
                     objText.SelectionFont = new System.Drawing.Font(objText.SelectionFont,
                                                                     objText.SelectionFont.Bold
                                                                         ? (System.Drawing.FontStyle)(objText.SelectionFont.Style -
@@ -323,6 +324,7 @@ namespace EasyTaskControl
                                                                            System.Drawing.FontStyle.Bold));
                     break;
                 case TipoFormato.Italic:
+                    if (objText.SelectionFont != null)
                     objText.SelectionFont = new System.Drawing.Font(objText.SelectionFont,
                                                                     objText.SelectionFont.Italic
                                                                         ? (System.Drawing.FontStyle)(objText.SelectionFont.Style -
@@ -331,6 +333,7 @@ namespace EasyTaskControl
                                                                            System.Drawing.FontStyle.Italic));
                     break;
                 case TipoFormato.Underline:
+                    if (objText.SelectionFont != null)
                     objText.SelectionFont = new System.Drawing.Font(objText.SelectionFont,
                                                                     objText.SelectionFont.Underline
                                                                         ? (System.Drawing.FontStyle)(objText.SelectionFont.Style -
@@ -368,10 +371,9 @@ namespace EasyTaskControl
 
         private void FormataFontSize(RichTextBox objText, ToolStripComboBox objComboFontSize)
         {
-            // The two-argument Font constructor gives Regular style, so bold, italic or underline
-            // on the selection is not carried over.
-            if (objComboFontSize.SelectedItem != null)
-                objText.SelectionFont = new System.Drawing.Font(objText.SelectionFont.FontFamily, Convert.ToInt32(objComboFontSize.SelectedItem));
+            // The selection's style (bold, italic, underline) is carried over to the new size.
+            if (objComboFontSize.SelectedItem != null && objText.SelectionFont != null)
+                objText.SelectionFont = new System.Drawing.Font(objText.SelectionFont.FontFamily, Convert.ToInt32(objComboFontSize.SelectedItem), objText.SelectionFont.Style);
         }
 
         private void FormataFontName(RichTextBox objText, ToolStripComboBox objComboFontName)
@@ -380,6 +382,8 @@ namespace EasyTaskControl
             // throws. Each catch tries the next style in the order Bold, Italic, Regular,
             // Strikeout, Underline. The last attempt is unguarded, so its exception leaves the
             // method.
+            if (objText.SelectionFont == null)
+                return;
             try
             {
                 if (objComboFontName.SelectedItem != null)
