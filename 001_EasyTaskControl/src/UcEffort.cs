@@ -154,6 +154,7 @@ namespace EasyTaskControl
             // Dropping editEffort makes the next Concluir save a new effort instead of replacing
             // one.
             editEffort = null;
+            ucEffort_timer1.Stop();
             ucEffort_ckIncidePercentTask.Checked = false;
             ucEffort_lblTempoDecorrido.Text = "00:00:00";
             ucEffort_txtTempoRealizado.Text = "00:00:00";
@@ -420,17 +421,17 @@ namespace EasyTaskControl
                 string[] values = ucEffort_txtTempoRealizado.Text.Split(new char[] { ':' });
                 if (int.TryParse(values[0], out verif) && int.TryParse(values[1], out verif) && int.TryParse(values[2], out verif))
                 {
-                    // Carries overflow upward by dividing by 59, and the lower field is reset to
-                    // 00. For example, 75 seconds adds 75/59 = 1 minute, and seconds become 00.
+                    // Carries overflow upward by dividing by 60, and the lower field keeps the
+                    // remainder. For example, 75 seconds adds 75/60 = 1 minute, and seconds become 15.
                     if (Convert.ToInt32(values[2]) > 59)
                     {
-                        values[1] = Convert.ToString(Convert.ToInt32(values[1]) + (Convert.ToInt32(values[2]) / 59));
-                        values[2] = "00";
+                        values[1] = Convert.ToString(Convert.ToInt32(values[1]) + (Convert.ToInt32(values[2]) / 60));
+                        values[2] = (Convert.ToInt32(values[2]) % 60).ToString("00");
                     }
                     if (Convert.ToInt32(values[1]) > 59)
                     {
-                        values[0] = Convert.ToString(Convert.ToInt32(values[0]) + Convert.ToInt32(values[1]) / 59);
-                        values[1] = "00";
+                        values[0] = Convert.ToString(Convert.ToInt32(values[0]) + Convert.ToInt32(values[1]) / 60);
+                        values[1] = (Convert.ToInt32(values[1]) % 60).ToString("00");
                     }
 
 

@@ -199,6 +199,13 @@ namespace EasyTaskControl.Tests.UI
                 Entidade.Task lida = processo.ObtemTask(task.Codigo);
                 Assert.Equal((2.5, 25, "Primeira demão"), (lida.HorasRealizadas, lida.PercentualRealizado, processo.ListaTaskEffort(task.Codigo).Single().Description));
                 Assert.Equal((25, 1), p.Na(() => (Campo<TrackBar>(p.Tasks, "trackBarPercentConclusion").Value, Campo<ListView>(esforco, "ucEffort_grdEffort").Items.Count)));
+
+                // Minutes past 59 carry whole hours and keep the rest; a full day goes to Dias.
+                Assert.Equal(("1", "00:15:00"), p.Na(() =>
+                {
+                    Campo<MaskedTextBox>(esforco, "ucEffort_txtTempoRealizado").Text = "23:75:00";
+                    return (Campo<UcTextControlNumber>(esforco, "ucEffort_txtDias").Text, Campo<MaskedTextBox>(esforco, "ucEffort_txtTempoRealizado").Text);
+                }));
             }
         }
 
