@@ -266,6 +266,9 @@ namespace EasyTaskControl {
                 // saved or shown here.
                 if (this.ValidaForm()) {
                     Entidade.Configuracoes.System configuracoes = this.ObtemConfiguracoesTela();
+                    if (configuracoes == null) {
+                        return;
+                    }
 
                     Util.SerializaObjeto(typeof(Entidade.Configuracoes.System), configuracoes);
 
@@ -275,29 +278,31 @@ namespace EasyTaskControl {
                     // recarrega as configurações no objeto Program depois que salvou
                     Program.CarregaConfiguracoes();
 
+                    bool semBase = this.beforeConfig == null;
+
                     // se as configurações de linguagem alterarem, aplica as alterações de linguagem
-                    if (configuracoes.currentLanguage != this.beforeConfig.currentLanguage) {
+                    if (semBase || configuracoes.currentLanguage != this.beforeConfig.currentLanguage) {
                         Program.ApplyLanguageChanges();
                     }
 
                     // se as configurações de fonte alterarem, aplica as alterações de fonte
-                    if (!configuracoes.BackColor.Equals(this.beforeConfig.BackColor) || !configuracoes.ForeColor.Equals(this.beforeConfig.ForeColor) ||
+                    if (semBase || !configuracoes.BackColor.Equals(this.beforeConfig.BackColor) || !configuracoes.ForeColor.Equals(this.beforeConfig.ForeColor) ||
                          configuracoes.FontSize != this.beforeConfig.FontSize || configuracoes.ContainersTransparent != this.beforeConfig.ContainersTransparent) {
                         AplyLayoutColorChanges(Application.OpenForms);
                     }
 
                     // se a ordenação mudou, aplica novamente a ordenação na tela de tarefas
-                    if (configuracoes.tipoOrdenacao != this.beforeConfig.tipoOrdenacao || configuracoes.sentido != this.beforeConfig.sentido) {
+                    if (semBase || configuracoes.tipoOrdenacao != this.beforeConfig.tipoOrdenacao || configuracoes.sentido != this.beforeConfig.sentido) {
                         this.AplyNewSortingOptions(configuracoes.tipoOrdenacao, configuracoes.sentido);
                     }
 
                     // se a lingagem mudou, dispara o evento de atualização de todas as janelas
-                    if (configuracoes.currentLanguage != this.beforeConfig.currentLanguage) {
+                    if (semBase || configuracoes.currentLanguage != this.beforeConfig.currentLanguage) {
                         Program.UpdateRegisteredWindows();
                     }
 
                     // if the alert percent mudou for changed, update the tasks list view
-                    if (configuracoes.PercentOverdueAlerta != this.beforeConfig.PercentOverdueAlerta) {
+                    if (semBase || configuracoes.PercentOverdueAlerta != this.beforeConfig.PercentOverdueAlerta) {
                         // The task list is reloaded from the base form so the overdue highlighting
                         // uses the new percentage.
                         Program.GetBaseForm().CarregaListaTasks();
@@ -397,8 +402,8 @@ namespace EasyTaskControl {
         private Entidade.Configuracoes.System ObtemConfiguracoesTela() {
             Entidade.Configuracoes.System configs = new Entidade.Configuracoes.System();
 
-            // If any read throws, the error is logged and shown, and configs is still returned
-            // with whatever fields were set before the failure.
+            // If any read throws, the error is logged and shown, and null is returned so that
+            // nothing is saved.
             try {
                 // configuração de ordenação e schedule
                 configs.sentido = (Entidade.SentidoOrdenacao)this.ucConfigSorting1.cmbSentidoOrdenacao.SelectedIndex;
@@ -447,6 +452,7 @@ namespace EasyTaskControl {
 
                 // 93 - Ocorreu um erro durante o processo
                 MessageBox.Show(EasyTaskControl.Processo.Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + "\r\n" + Util.ObtemInnerException(erro, false), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
             }
 
             return configs;
