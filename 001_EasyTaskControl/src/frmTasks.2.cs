@@ -320,7 +320,7 @@ namespace EasyTaskControl
 									// The root maps to int.MinValue, which no child group can
 									// have, so ValidaGrupoFilhos always passes for a move to the
 									// root.
-									int codigoDestino = nodeAt.Name != "ndPendentes" ? Convert.ToInt32(nodeAt.Name) : int.MinValue;
+									int codigoDestino = nodeAt.Tag.ToString() == "2" ? task.ObtemTaskGrupo(Convert.ToInt32(nodeAt.Name)) : (nodeAt.Name != "ndPendentes" ? Convert.ToInt32(nodeAt.Name) : int.MinValue);
 									// Rejects a move into one of the group's own descendants,
 									// which would make a cycle in the parent chain.
 									if (this.ValidaGrupoFilhos(grupo.Codigo, codigoDestino))
@@ -723,7 +723,7 @@ namespace EasyTaskControl
                             // group node.
                             if (Convert.ToInt32(tvTasks.SelectedNode.Tag) == 1)
                                 newGrupo.CodigoPai = Convert.ToInt32(tvTasks.SelectedNode.Name);
-                            else if (Convert.ToInt32(tvTasks.SelectedNode.Tag) == 2)
+                            else if (Convert.ToInt32(tvTasks.SelectedNode.Tag) == 2 && tvTasks.SelectedNode.Parent.Name != "ndPendentes")
                                 newGrupo.CodigoPai = Convert.ToInt32(tvTasks.SelectedNode.Parent.Name);
                             EasyTaskControl.Processo.Task task = new EasyTaskControl.Processo.Task();
                             task.SaveGroupTemplate(newGrupo);

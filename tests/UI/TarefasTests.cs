@@ -276,11 +276,11 @@ namespace EasyTaskControl.Tests.UI
             }
         }
 
-        /// <summary>Drops a tree node on a group node, as a drag and drop over the task tree ends.</summary>
-        static void Solta(Programa p, int codigo, string tag, int alvo) => p.Chama(p.Tasks, "tvTasks_DragDrop", p.Tasks.tvTasks, p.Na(() =>
+        /// <summary>Drops a tree node on a group node (or a task node), as a drag and drop over the task tree ends.</summary>
+        static void Solta(Programa p, int codigo, string tag, int alvo, string tagAlvo = "1") => p.Chama(p.Tasks, "tvTasks_DragDrop", p.Tasks.tvTasks, p.Na(() =>
         {
-            No(p.Tasks.tvTasks, alvo, "1").EnsureVisible();
-            Rectangle area = No(p.Tasks.tvTasks, alvo, "1").Bounds;
+            No(p.Tasks.tvTasks, alvo, tagAlvo).EnsureVisible();
+            Rectangle area = No(p.Tasks.tvTasks, alvo, tagAlvo).Bounds;
             Point ponto = p.Tasks.tvTasks.PointToScreen(new Point(area.X + 2, area.Y + 2));
             return new DragEventArgs(new DataObject(No(p.Tasks.tvTasks, codigo, tag)), 0, ponto.X, ponto.Y, DragDropEffects.Move, DragDropEffects.Move);
         }));
@@ -291,7 +291,7 @@ namespace EasyTaskControl.Tests.UI
             Grupo sala = NovoGrupo("Sala"), quarto = NovoGrupo("Quarto");
             Entidade.Task task = NovaTask("Pintar teto", sala.Codigo);
             NovaTask("Rodapé", sala.Codigo);
-            NovaTask("Cortina", quarto.Codigo);
+            Entidade.Task cortina = NovaTask("Cortina", quarto.Codigo);
             using (Programa p = new Programa())
             {
                 Solta(p, task.Codigo, "2", quarto.Codigo);
@@ -301,6 +301,11 @@ namespace EasyTaskControl.Tests.UI
                 Solta(p, quarto.Codigo, "1", sala.Codigo);
                 Assert.Equal(sala.Codigo, processo.ObtemGrupo(quarto.Codigo).CodigoPai);
                 Solta(p, sala.Codigo, "1", quarto.Codigo);
+                Assert.True(p.Viu("não pode ser colocado em um subgrupo"));
+                Assert.Equal(int.MinValue, processo.ObtemGrupo(sala.Codigo).CodigoPai);
+                // A task in the subgroup stands for its group as the target.
+                p.Dialogos.Clear();
+                Solta(p, sala.Codigo, "1", cortina.Codigo, "2");
                 Assert.True(p.Viu("não pode ser colocado em um subgrupo"));
                 Assert.Equal(int.MinValue, processo.ObtemGrupo(sala.Codigo).CodigoPai);
             }
