@@ -83,7 +83,7 @@ namespace EasyTaskControl
                         // no code is left pointing at a group that no longer exists.
                         FuncoesComum.RemoveGroupFromHideNodes(grupo.Codigo);
                         Processo.Task bo = new Processo.Task();
-                        ((frmMainWindow)MdiParent).SetProgressBarMaxValue(tvListaGrupos.SelectedNode.GetNodeCount(true));
+                        ((frmMainWindow)MdiParent).SetProgressBarMaxValue(tvTasks.SelectedNode.GetNodeCount(true));
                         bo.ExcluiGrupo(grupo.Codigo, UpdateEventExcludeGroup);
                         ((frmMainWindow)MdiParent).SetProgressBarIncrement(0);
 
@@ -125,7 +125,7 @@ namespace EasyTaskControl
 		            if (ValidaForm())
                     {
                         Task task = ObtemDadosTela();
-                        if (ValidaRelacionamentos(task))
+                        if (task != null && ValidaRelacionamentos(task))
                         {
                             Processo.Task bo = new Processo.Task();
                             bo.SalvaDadosTask(task);
@@ -191,18 +191,17 @@ namespace EasyTaskControl
             { 
                 foreach (Grupo item in groupList)
                 {
-                    if (item.ListaTasks != null)
+                    if (item.ListaTasks != null || item.ChildGroups != null)
                     {
                         // Tasks are matched by Codigo, not by reference, because the task passed
                         // in is a fresh object built from the screen.
-                        int index = item.ListaTasks.FindIndex(t => t.Codigo == task.Codigo);
+                        int index = item.ListaTasks != null ? item.ListaTasks.FindIndex(t => t.Codigo == task.Codigo) : -1;
                         if (index != -1)
                         {
                             item.ListaTasks.RemoveAt(index);
                             // The first match ends the scan at this level, since a task is
                             // expected to sit in one group only. Child groups are searched only
-                            // when the current group has a task list and does not hold the task; a
-                            // group whose ListaTasks is null is skipped along with its children.
+                            // when the current group does not hold the task.
                             break;
                         }
                         else
@@ -308,8 +307,8 @@ namespace EasyTaskControl
             }
             catch (Exception ex)
             {
-                // On failure the partly filled task is still returned, and the caller goes on to
-                // validate and save it.
+                // On failure no task is returned, so the caller does not validate or save it.
+                task = null;
                 ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao obter os dados do formulário", new ExceptionControl.Entity.EntWindow("frmTasks", "ObtemDadosTela()", "Obtem os dados do formulário para criação da nova task."), ExceptionControl.SystemException.Criticality.Low));
                 MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + "\r\n" + Util.ObtemInnerException(ex,false), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
