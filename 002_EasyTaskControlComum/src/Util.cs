@@ -149,7 +149,7 @@ namespace EasyTaskControl.Comum
 
             // A blank or whitespace-only address counts as valid; a null address throws on Trim.
             if (email.Trim() != string.Empty)
-                retorno = Regex.IsMatch(email, @"^[a-z0-9_]{1}[a-z0-9\.\-_]+[a-z0-9_]{1}@[a-z0-9_]{1}[a-z0-9\.\-_]+[a-z0-9_]{1}.([a-z]{2,3}){1,2}$");
+                retorno = Regex.IsMatch(email, @"^[a-z0-9_]{1}([a-z0-9\.\-_]*[a-z0-9_]{1})?@[a-z0-9_]{1}[a-z0-9\.\-_]+[a-z0-9_]{1}.([a-z]{2,3}){1,2}$", RegexOptions.IgnoreCase);
 
             return retorno;
         }

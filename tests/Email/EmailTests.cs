@@ -52,6 +52,8 @@ namespace EasyTaskControl.Tests.Mail
             Assert.Null(contas.ObtemConta("trabalho@example.com"));
 
             Assert.True(Util.ValidaEmail("trabalho@example.com"));
+            Assert.True(Util.ValidaEmail("Ana@Example.com"));
+            Assert.True(Util.ValidaEmail("eu@example.com"));
             Assert.False(Util.ValidaEmail("trabalho@"));
         }
 
