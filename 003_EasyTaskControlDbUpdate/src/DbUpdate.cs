@@ -24,10 +24,12 @@ namespace EasyTaskControl.DbUpdate
             {
                 Command command;
                 bool knowProcedure;
+                bool knowView;
 
                 foreach (DbProcedure proc in procedureList)
                 {
                     knowProcedure = false;
+                    knowView = false;
 
                     foreach (Procedure p in catalog.Procedures)
                     {
@@ -45,6 +47,7 @@ namespace EasyTaskControl.DbUpdate
                         if (v.Name.ToLowerInvariant() == proc.ProcedureName.ToLowerInvariant())
                         {
                             knowProcedure = true;
+                            knowView = true;
                             break;
                         }
                     }
@@ -59,10 +62,20 @@ namespace EasyTaskControl.DbUpdate
 
                             // The stored command is fetched by name and its text replaced, then
                             // assigned back so the catalog saves the new script.
-                            command = catalog.Procedures[proc.ProcedureName].Command as Command;
-                            command.CommandText = proc.ProcedureScript;
+                            if (knowView)
+                            {
+                                command = catalog.Views[proc.ProcedureName].Command as Command;
+                                command.CommandText = proc.ProcedureScript;
 
-                            catalog.Procedures[proc.ProcedureName].Command = command;
+                                catalog.Views[proc.ProcedureName].Command = command;
+                            }
+                            else
+                            {
+                                command = catalog.Procedures[proc.ProcedureName].Command as Command;
+                                command.CommandText = proc.ProcedureScript;
+
+                                catalog.Procedures[proc.ProcedureName].Command = command;
+                            }
                         }
                     }
                     else

@@ -90,15 +90,43 @@ namespace ADOX
         private readonly Catalog catalog;
         internal Views(Catalog catalog) { this.catalog = catalog; }
 
+        public View this[object Item]
+        {
+            get
+            {
+                View view = this.Cast<View>().FirstOrDefault(v => string.Equals(v.Name, Item.ToString(), StringComparison.OrdinalIgnoreCase));
+                if (view == null) throw new ArgumentException("Item cannot be found in the collection: " + Item);
+                return view;
+            }
+        }
+
         public IEnumerator GetEnumerator()
         {
-            return catalog.Consulta("SELECT name FROM sqlite_master WHERE type = 'view'").Select(l => new View { Name = (string)l[0] }).GetEnumerator();
+            return catalog.Consulta("SELECT name FROM sqlite_master WHERE type = 'view'").Select(l => new View(catalog, (string)l[0])).GetEnumerator();
         }
     }
 
+    /// <summary>The view's command is its SELECT; assigning a new one recreates the view.</summary>
     public class View
     {
-        public string Name { get; internal set; }
+        private readonly Catalog catalog;
+        internal View(Catalog catalog, string name) { this.catalog = catalog; Name = name; }
+
+        public string Name { get; private set; }
+
+        public object Command
+        {
+            get
+            {
+                string sql = (string)catalog.Consulta("SELECT sql FROM sqlite_master WHERE type = 'view' AND name = @nome", Name)[0][0];
+                return new ADODB.CommandClass { CommandText = sql.Substring(sql.IndexOf(" AS ", StringComparison.OrdinalIgnoreCase) + 4) };
+            }
+            set
+            {
+                catalog.Consulta("DROP VIEW [" + Name + "]");
+                catalog.Consulta("CREATE VIEW [" + Name + "] AS " + ((ADODB.Command)value).CommandText);
+            }
+        }
     }
 
     public class Tables : IEnumerable
