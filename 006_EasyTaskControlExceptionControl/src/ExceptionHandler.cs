@@ -46,10 +46,11 @@ namespace EasyTaskControl.ExceptionControl
                 descriptions +=  "<b>System Version:</b>&nbsp;" + typeof(ExceptionHandler).Assembly.GetName().Version.ToString() + htmlNewLine;
                 descriptions += descriptionException + htmlNewLine;
                 descriptions += "<b>Error Message:</b>&nbsp;" + applicationExBase.Message +htmlNewLine;
-                // Relies on BaseException being set, which only the constructors taking
-                // baseException do. Its ToString() includes the type, message and stack trace.
-                descriptions += "<b>StackTrace:</b>&nbsp;" + applicationExBase.BaseException.ToString() +htmlNewLine;
-                descriptions += "<b>Inner Exceptions:</b>&nbsp;" + Comum.Util.ObtemInnerException(applicationExBase.BaseException,true) +htmlNewLine;
+                // Uses BaseException when set, which only the constructors taking baseException do,
+                // and the exception itself otherwise. Its ToString() includes the type, message and stack trace.
+                Exception reportedException = applicationExBase.BaseException ?? applicationExBase;
+                descriptions += "<b>StackTrace:</b>&nbsp;" + reportedException.ToString() +htmlNewLine;
+                descriptions += "<b>Inner Exceptions:</b>&nbsp;" + Comum.Util.ObtemInnerException(reportedException,true) +htmlNewLine;
                 // A line of 50 underscores separates one report from the next in the log.
                 descriptions += String.Empty.PadRight(50, '_') + "<br/><br/>";
 
