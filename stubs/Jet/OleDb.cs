@@ -58,7 +58,10 @@ namespace System.Data.OleDb
         public static readonly Guid Primary_Keys = new Guid("c8b5223c-5cf3-11ce-ade5-00aa0044773d");
     }
 
-    public class OleDbTransaction { }
+    public class OleDbTransaction
+    {
+        public OleDbConnection Connection { get; internal set; }
+    }
 
     public class OleDbParameter
     {

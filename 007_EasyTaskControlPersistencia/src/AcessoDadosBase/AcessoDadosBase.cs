@@ -108,18 +108,15 @@ namespace EasyTaskControl.Persistencia.AcessoDadosBase
 
         protected void ExecuteNonQuery(OleDbTransaction transaction, string procedure)
         {
-            OpenConnection();
-            command = new OleDbCommand(procedure, connection);
+            command = new OleDbCommand(procedure, transaction.Connection);
             command.CommandType = System.Data.CommandType.StoredProcedure;
             command.Transaction = transaction;
             command.ExecuteNonQuery();
-            CloseConnection();
         }
 
         protected void ExecuteNonQuery(OleDbTransaction transaction, string procedure, OleDbParameter[] parametros)
         {
-            OpenConnection();
-            command = new OleDbCommand(procedure, connection);
+            command = new OleDbCommand(procedure, transaction.Connection);
             command.CommandType = System.Data.CommandType.StoredProcedure;
             if (parametros != null)
             {
@@ -130,7 +127,6 @@ namespace EasyTaskControl.Persistencia.AcessoDadosBase
             }
             command.Transaction = transaction;
             command.ExecuteNonQuery();
-            CloseConnection();
         }
         #endregion
 
@@ -149,12 +145,10 @@ namespace EasyTaskControl.Persistencia.AcessoDadosBase
 
         protected int ExecuteScalar(OleDbTransaction transaction, string procedure)
         {
-            OpenConnection();
-            command = new OleDbCommand(procedure, connection);
+            command = new OleDbCommand(procedure, transaction.Connection);
             command.CommandType = System.Data.CommandType.StoredProcedure;
             command.Transaction = transaction;
             object obj = command.ExecuteScalar();
-            CloseConnection();
             return Convert.ToInt32(obj, CultureInfo.CurrentCulture);
         }
 
@@ -177,8 +171,7 @@ namespace EasyTaskControl.Persistencia.AcessoDadosBase
 
         protected int ExecuteScalar(OleDbTransaction transaction, string procedure, OleDbParameter[] parametros)
         {
-            OpenConnection();
-            command = new OleDbCommand(procedure, connection);
+            command = new OleDbCommand(procedure, transaction.Connection);
             command.CommandType = System.Data.CommandType.StoredProcedure;
             if (parametros != null)
             {
@@ -189,7 +182,6 @@ namespace EasyTaskControl.Persistencia.AcessoDadosBase
             }
             command.Transaction = transaction;
             object obj = command.ExecuteScalar();
-            CloseConnection();
             return Convert.ToInt32(obj, CultureInfo.CurrentCulture);
         }
         #endregion
@@ -278,9 +270,9 @@ namespace EasyTaskControl.Persistencia.AcessoDadosBase
 
         public DateTime MaxValueDateTime(object objeto)
         {
-            // Only a null reference maps to DateTime.MaxValue here; there is no empty-string check
+            // Null and DBNull map to DateTime.MaxValue here; there is no empty-string check
             // as in the other helpers.
-            return objeto != null ? Convert.ToDateTime(objeto) : DateTime.MaxValue;
+            return objeto != null && !(objeto is DBNull) ? Convert.ToDateTime(objeto) : DateTime.MaxValue;
         }
 
 
@@ -292,12 +284,12 @@ namespace EasyTaskControl.Persistencia.AcessoDadosBase
 
         public decimal MinValueDecimal(object objeto)
         {
-            return objeto != null ? Convert.ToDecimal(objeto) : Decimal.MinValue;
+            return objeto != null && !(objeto is DBNull) ? Convert.ToDecimal(objeto) : Decimal.MinValue;
         }
 
         public long MinValueLong(object objeto)
         {
-            return objeto != null ? Convert.ToInt64(objeto) : Int64.MinValue;
+            return objeto != null && !(objeto is DBNull) ? Convert.ToInt64(objeto) : Int64.MinValue;
         }
 
         public string MinValueString(object objeto)
@@ -307,7 +299,7 @@ namespace EasyTaskControl.Persistencia.AcessoDadosBase
 
         public double MinValueDouble(object objeto)
         {
-            return objeto != null ? Convert.ToDouble(objeto) : Double.MinValue;
+            return objeto != null && !(objeto is DBNull) ? Convert.ToDouble(objeto) : Double.MinValue;
         }
 
         public bool MinValueBoolean(object objeto)
