@@ -31,27 +31,24 @@ namespace EasyTaskControl.UpdateService
                 string dbProjectVersion = project.Version;
                 project = null;
 
-                // Dots are dropped and the shorter string is right-padded with zeros so both have
-                // the same digit count before being read as integers. For example, "1.2" and
-                // "1.10.0" become "12" and "1100", then "1200" and "1100".
-                dbProjectVersion = dbProjectVersion.Replace(".", "");
-                currentVersion = currentVersion.Replace(".", "");
+                // Both versions are split on dots and compared part by part as integers; a missing
+                // or empty part counts as zero. For example, "1.10.0" is newer than "1.2".
+                string[] dbParts = dbProjectVersion.Split('.');
+                string[] currentParts = currentVersion.Split('.');
+                int compare = 0;
 
-                if (dbProjectVersion.Length > currentVersion.Length)
-                    currentVersion = currentVersion.PadRight(dbProjectVersion.Length, '0');
-                else
-                    if (currentVersion.Length > dbProjectVersion.Length)
-                        dbProjectVersion = dbProjectVersion.PadRight(currentVersion.Length, '0');
-
-                // Convert.ToInt32 throws FormatException if anything other than digits remains,
-                // and OverflowException once the padded string exceeds the Int32 range, about ten
-                // digits.
-                int dbVersion = Convert.ToInt32(dbProjectVersion);
-                int versionToDownload = Convert.ToInt32(currentVersion);
+                // Convert.ToInt32 throws FormatException if a part holds anything other than digits,
+                // and OverflowException once a part exceeds the Int32 range.
+                for (int i = 0; compare == 0 && i < Math.Max(dbParts.Length, currentParts.Length); i++)
+                {
+                    int dbVersion = i < dbParts.Length && dbParts[i].Length > 0 ? Convert.ToInt32(dbParts[i]) : 0;
+                    int versionToDownload = i < currentParts.Length && currentParts[i].Length > 0 ? Convert.ToInt32(currentParts[i]) : 0;
+                    compare = versionToDownload.CompareTo(dbVersion);
+                }
 
                 // An equal version counts as up to date, so the caller is told to update only when
                 // the stored version is higher.
-                IsUpdated = versionToDownload >= dbVersion;
+                IsUpdated = compare >= 0;
 
             }
            

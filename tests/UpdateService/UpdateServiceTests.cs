@@ -73,6 +73,8 @@ namespace EasyTaskControl.Tests.UpdateService
                 Assert.Contains("<CheckNewVersionResult>true<", CheckNewVersion("2.1"));
                 Assert.Contains("<CheckNewVersionResult>true<", CheckNewVersion("2.1.0.1"));
                 Assert.Contains("<CheckNewVersionResult>false<", CheckNewVersion("2.0.9"));
+                // Parts are compared as numbers: 10.0 is newer than 2.1.
+                Assert.Contains("<CheckNewVersionResult>true<", CheckNewVersion("10.0"));
             }
             finally { InService(SetStoredVersion, old); }
         }
