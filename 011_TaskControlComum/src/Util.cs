@@ -137,7 +137,7 @@ namespace TaskControl.Comum
             // A blank or whitespace-only address counts as valid, so optional fields pass. A null
             // address throws on Trim.
             if (email.Trim() != string.Empty)
-                result = Regex.IsMatch(email, @"^[a-z0-9_]{1}[a-z0-9\.\-_]+[a-z0-9_]{1}@[a-z0-9_]{1}[a-z0-9\.\-_]+[a-z0-9_]{1}.([a-z]{2,3}){1,2}$");
+                result = Regex.IsMatch(email, @"^[a-z0-9_]{1}([a-z0-9\.\-_]*[a-z0-9_]{1})?@[a-z0-9_]{1}[a-z0-9\.\-_]+[a-z0-9_]{1}\.([a-z]{2,3}){1,2}$", RegexOptions.IgnoreCase);
             return result;
         }
 
