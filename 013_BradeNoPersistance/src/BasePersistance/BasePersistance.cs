@@ -69,16 +69,20 @@ namespace BradeNo.Persistance.BasePersistance
         /// <param name="procedure">Script SQL</param>
         protected void ExecuteNonQuery(string procedure)
         {
-            // The connection is closed only after a successful execute; an exception from
-            // ExecuteNonQuery leaves it open, since there is no try/finally.
+            // The connection is closed in the finally block, whether or not the execute succeeds.
             OpenConnection();
 
-            // CommandType is left at its default of Text, so the string runs as raw SQL, unlike
-            // the overloads that take parameters.
-            command = new MySqlCommand(procedure, connection);
-            command.ExecuteNonQuery();
-
-            CloseConnection();
+            try
+            {
+                // CommandType is left at its default of Text, so the string runs as raw SQL, unlike
+                // the overloads that take parameters.
+                command = new MySqlCommand(procedure, connection);
+                command.ExecuteNonQuery();
+            }
+            finally
+            {
+                CloseConnection();
+            }
         }
 
         /// <summary>
@@ -92,14 +96,14 @@ namespace BradeNo.Persistance.BasePersistance
 
             command = new MySqlCommand(procedure, connection);
             // Runs a stored procedure by name; the parameters are SqlParameter from
-            // System.Data.SqlClient, not MySqlParameter, so the MySQL command must accept them
-            // when they are added.
+            // System.Data.SqlClient, not MySqlParameter, so each one is copied into a
+            // MySqlParameter when it is added.
             command.CommandType = CommandType.StoredProcedure;
 
             if (parametros != null)
             {
                 foreach (var item in parametros)
-                    command.Parameters.Add(item);
+                    command.Parameters.Add(new MySqlParameter(item.ParameterName, item.Value) { Direction = item.Direction });
             }
 
             command.ExecuteNonQuery();
@@ -127,48 +131,43 @@ namespace BradeNo.Persistance.BasePersistance
                     command.Parameters.Add(item);
             }
 
-            command.ExecuteNonQuery();
-
-            CloseConnection();
+            try
+            {
+                command.ExecuteNonQuery();
+            }
+            finally
+            {
+                CloseConnection();
+            }
         }
 
         protected void ExecuteNonQuery(MySqlTransaction transaction, string procedure)
         {
-            // The transaction is attached to a command on a freshly opened connection, not the
-            // connection the transaction was started on.
-            OpenConnection();
-
-            command = new MySqlCommand(procedure, connection);
+            // The command runs on the connection the transaction was started on, which the
+            // caller opens and closes.
+            command = new MySqlCommand(procedure, transaction.Connection);
             command.CommandType = CommandType.StoredProcedure;
 
-            // The connection is closed right after the execute, whatever the state of the
-            // transaction passed in.
             command.Transaction = transaction;
 
             command.ExecuteNonQuery();
-
-            CloseConnection();
         }
 
 
         protected void ExecuteNonQuery(MySqlTransaction transaction, string procedure, SqlParameter[] parametros)
         {
-            OpenConnection();
-
-            command = new MySqlCommand(procedure, connection);
+            command = new MySqlCommand(procedure, transaction.Connection);
             command.CommandType = CommandType.StoredProcedure;
 
             if (parametros != null)
             {
                 foreach (var item in parametros)
-                    command.Parameters.Add(item);
+                    command.Parameters.Add(new MySqlParameter(item.ParameterName, item.Value) { Direction = item.Direction });
             }
 
             command.Transaction = transaction;
 
             command.ExecuteNonQuery();
-
-            CloseConnection();
         }
 
         /// <summary>
@@ -198,15 +197,11 @@ namespace BradeNo.Persistance.BasePersistance
         /// <param name="procedure">Script SQL</param>
         protected int ExecuteScalar(MySqlTransaction transaction, string procedure)
         {
-            OpenConnection();
-
-            command = new MySqlCommand(procedure, connection);
+            command = new MySqlCommand(procedure, transaction.Connection);
             command.CommandType = CommandType.StoredProcedure;
             command.Transaction = transaction;
 
             var retorno = command.ExecuteScalar();
-
-            CloseConnection();
 
             return Convert.ToInt32(retorno);
         }
@@ -221,7 +216,7 @@ namespace BradeNo.Persistance.BasePersistance
             if (parametros != null)
             {
                 foreach (var item in parametros)
-                    command.Parameters.Add(item);
+                    command.Parameters.Add(new MySqlParameter(item.ParameterName, item.Value) { Direction = item.Direction });
             }
 
             var retorno = command.ExecuteScalar();
@@ -233,22 +228,18 @@ namespace BradeNo.Persistance.BasePersistance
 
         protected int ExecuteScalar(MySqlTransaction transaction, string procedure, SqlParameter[] parametros)
         {
-            OpenConnection();
-
-            command = new MySqlCommand(procedure, connection);
+            command = new MySqlCommand(procedure, transaction.Connection);
             command.CommandType = CommandType.StoredProcedure;
 
             if (parametros != null)
             {
                 foreach (var item in parametros)
-                    command.Parameters.Add(item);
+                    command.Parameters.Add(new MySqlParameter(item.ParameterName, item.Value) { Direction = item.Direction });
             }
 
             command.Transaction = transaction;
 
             var retorno = command.ExecuteScalar();
-
-            CloseConnection();
 
             return Convert.ToInt32(retorno);
         }
@@ -266,9 +257,18 @@ namespace BradeNo.Persistance.BasePersistance
             command.CommandType = CommandType.Text;
             
 
-            // CloseConnection is not called here; CommandBehavior.CloseConnection closes the
-            // connection when the caller closes the returned reader, so callers must close it.
-            return command.ExecuteReader(CommandBehavior.CloseConnection);
+            // CloseConnection is called here only if ExecuteReader throws; otherwise
+            // CommandBehavior.CloseConnection closes the connection when the caller closes the
+            // returned reader, so callers must close it.
+            try
+            {
+                return command.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                CloseConnection();
+                throw;
+            }
         }
 
         /// <summary>
@@ -288,7 +288,7 @@ namespace BradeNo.Persistance.BasePersistance
             if (parametros != null)
             {
                 foreach (var item in parametros)
-                    command.Parameters.Add(item);
+                    command.Parameters.Add(new MySqlParameter(item.ParameterName, item.Value) { Direction = item.Direction });
             }
 
             return command.ExecuteReader(CommandBehavior.CloseConnection);
@@ -310,9 +310,14 @@ namespace BradeNo.Persistance.BasePersistance
             dataSet = new DataSet();
             // Fill reads all rows into memory before the connection is closed, so the DataSet
             // stays usable after CloseConnection.
-            adapter.Fill(dataSet);
-
-            CloseConnection();
+            try
+            {
+                adapter.Fill(dataSet);
+            }
+            finally
+            {
+                CloseConnection();
+            }
 
             return dataSet;
         }
@@ -332,7 +337,7 @@ namespace BradeNo.Persistance.BasePersistance
             if (parametros != null)
             {
                 foreach (var item in parametros)
-                    command.Parameters.Add(item);
+                    command.Parameters.Add(new MySqlParameter(item.ParameterName, item.Value) { Direction = item.Direction });
             }
 
             adapter = new MySqlDataAdapter(command);
@@ -361,9 +366,9 @@ namespace BradeNo.Persistance.BasePersistance
 
         protected DateTime MaxValueDateTime(object objeto)
         {
-            // Only a null reference maps to MaxValue; DBNull or "" reach Convert.ToDateTime, which
-            // throws on DBNull and on an empty string.
-            if (objeto == null)
+            // Null and DBNull map to MaxValue; "" reaches Convert.ToDateTime, which throws on an
+            // empty string.
+            if (objeto == null || objeto is DBNull)
                 return DateTime.MaxValue;
             else
                 return Convert.ToDateTime(objeto);
@@ -392,9 +397,8 @@ namespace BradeNo.Persistance.BasePersistance
         /// <returns>decimal</returns>
         protected decimal MinValueDecimal(object objeto)
         {
-            // A DBNull value is not caught here; Convert.ToDecimal throws InvalidCastException for
-            // it.
-            if (objeto == null)
+            // A DBNull value is treated like null and gives decimal.MinValue.
+            if (objeto == null || objeto is DBNull)
                 return decimal.MinValue;
             else
                 return Convert.ToDecimal(objeto);
@@ -407,7 +411,7 @@ namespace BradeNo.Persistance.BasePersistance
         /// <returns>long</returns>
         protected long MinValueLong(object objeto)
         {
-            if (objeto == null)
+            if (objeto == null || objeto is DBNull)
                 return long.MinValue;
             else
                 return Convert.ToInt64(objeto);
@@ -425,7 +429,7 @@ namespace BradeNo.Persistance.BasePersistance
 
         protected double MinValueDouble(object objeto)
         {
-            if (objeto == null)
+            if (objeto == null || objeto is DBNull)
                 return double.MinValue;
             else
                 return Convert.ToDouble(objeto);
