@@ -90,10 +90,10 @@ namespace BradeNo.Persistance
                     // template.
                     reader.Read();
                     listaRetorno = FillTemplateData(reader);
+                    reader.Close();
                     // Each child list opens its own connection and overwrites the shared reader
-                    // field. This is safe only because the template row was already copied by
-                    // FillTemplateData; the finally block then closes whichever reader was
-                    // assigned last.
+                    // field, so the template reader is closed once FillTemplateData has copied
+                    // the row; the finally block then closes whichever reader was assigned last.
                     listaRetorno.DataBases = GetTemplateDataBases(listaRetorno.TemplateId);
                     listaRetorno.Languages = GetTemplateLanguages(listaRetorno.TemplateId);
                     listaRetorno.Plataforms = GetTemplatePlataforms(listaRetorno.TemplateId);
