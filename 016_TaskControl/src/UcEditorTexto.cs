@@ -313,10 +313,10 @@ namespace TaskControl
         /// </summary>
         private void FormataFontSize(RichTextBox objText, ToolStripComboBox objComboFontSize)
         {
-            // This Font constructor uses the regular style, so the selection's bold, italic and
-            // underline are not kept when the size changes.
+            // The selection's current style is passed on, so bold, italic and underline are kept
+            // when the size changes.
             if (objComboFontSize.SelectedItem != null && objText.SelectionFont != null)
-                objText.SelectionFont = new Font(objText.SelectionFont.FontFamily, Convert.ToInt32(objComboFontSize.SelectedItem, System.Globalization.CultureInfo.CurrentCulture));
+                objText.SelectionFont = new Font(objText.SelectionFont.FontFamily, Convert.ToInt32(objComboFontSize.SelectedItem, System.Globalization.CultureInfo.CurrentCulture), objText.SelectionFont.Style);
         }
 
         /// <summary>
