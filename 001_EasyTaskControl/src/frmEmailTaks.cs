@@ -370,6 +370,7 @@ namespace EasyTaskControl
             // Sizes are shown in KB with two decimals, e.g. 1536 bytes shows as 1.50, and the same
             // value is added to the running total.
             item.SubItems.Add((fileInfo.Length / 1024.0).ToString("N2"));
+            item.Tag = fileInfo.Length / 1024.0;
             this.tamanhoAnexos += Convert.ToDouble(fileInfo.Length / 1024.0);
             lblTotalBytes.Text = this.tamanhoAnexos.ToString("N2") + " Kb";
             lstAnexos.Items.Add(item);
@@ -386,10 +387,9 @@ namespace EasyTaskControl
                 // is empty.
                 while (this.lstAnexos.SelectedItems.Count > 0)
                 {
-                    System.IO.FileInfo fileInfo = new System.IO.FileInfo(this.lstAnexos.SelectedItems[0].Text);
-                    // The amount subtracted is the file's current length, so the total matches
-                    // only if the file has not changed since it was added.
-                    this.tamanhoAnexos -= (fileInfo.Length / 1024.0);
+                    // The amount subtracted is the size recorded when the file was added, so the
+                    // total matches even if the file has changed or is gone.
+                    this.tamanhoAnexos -= (double)this.lstAnexos.SelectedItems[0].Tag;
                     lblTotalBytes.Text = this.tamanhoAnexos.ToString("N2") + " Kb";
                     lstAnexos.Items.Remove(this.lstAnexos.SelectedItems[0]);
                 }
