@@ -105,18 +105,17 @@ namespace TaskControl.Persistencia.AcessoDadosBase
         // usado para passar os executes em uma unica conexao/commit
         protected void ExecuteNonQuery(OleDbTransaction transaction, string procedure)
         {
-            OpenConnection();
+            connection = transaction.Connection;
             command = new OleDbCommand(procedure, connection);
             command.CommandType = CommandType.StoredProcedure;
             command.Transaction = transaction;
             command.ExecuteNonQuery();
-            CloseConnection();
         }
 
         // usado para passar os executes em uma unica conexao/commit
         protected void ExecuteNonQuery(OleDbTransaction transaction, string procedure, OleDbParameter[] parametros)
         {
-            OpenConnection();
+            connection = transaction.Connection;
             command = new OleDbCommand(procedure, connection);
             command.CommandType = CommandType.StoredProcedure;
 
@@ -126,7 +125,6 @@ namespace TaskControl.Persistencia.AcessoDadosBase
 
             command.Transaction = transaction;
             command.ExecuteNonQuery();
-            CloseConnection();
         }
 
 	    protected int ExecuteScalar(string procedure)
@@ -143,12 +141,11 @@ namespace TaskControl.Persistencia.AcessoDadosBase
         // usado para passar os executes em uma unica conexao/commit
         protected int ExecuteScalar(OleDbTransaction transaction, string procedure)
         {
-            OpenConnection();
+            connection = transaction.Connection;
             command = new OleDbCommand(procedure, connection);
             command.CommandType = CommandType.StoredProcedure;
             command.Transaction = transaction;
             object retorno = command.ExecuteScalar();
-            CloseConnection();
             return Convert.ToInt32(retorno, CultureInfo.CurrentCulture);
         }
 
@@ -172,7 +169,7 @@ namespace TaskControl.Persistencia.AcessoDadosBase
         // usado para passar os executes em uma unica conexao/commit
         protected int ExecuteScalar(OleDbTransaction transaction, string procedure, OleDbParameter[] parametros)
         {
-            OpenConnection();
+            connection = transaction.Connection;
             command = new OleDbCommand(procedure, connection);
             command.CommandType = CommandType.StoredProcedure;
 
@@ -183,8 +180,6 @@ namespace TaskControl.Persistencia.AcessoDadosBase
             command.Transaction = transaction;
 
             object retorno = command.ExecuteScalar();
-
-            CloseConnection();
 
             return Convert.ToInt32(retorno, CultureInfo.CurrentCulture);
         }
@@ -248,7 +243,7 @@ namespace TaskControl.Persistencia.AcessoDadosBase
 
 	    public DateTime MaxValueDateTime(object objeto)
 	    {
-		    return (objeto != null) ? Convert.ToDateTime(objeto) : DateTime.MaxValue;
+		    return (objeto != null && objeto != DBNull.Value) ? Convert.ToDateTime(objeto) : DateTime.MaxValue;
 	    }
 
 	    public int MinValueInt(object objeto)
@@ -258,12 +253,12 @@ namespace TaskControl.Persistencia.AcessoDadosBase
 
 	    public decimal MinValueDecimal(object objeto)
 	    {
-		    return (objeto != null) ? Convert.ToDecimal(objeto) : decimal.MinValue;
+		    return (objeto != null && objeto != DBNull.Value) ? Convert.ToDecimal(objeto) : decimal.MinValue;
 	    }
 
 	    public long MinValueLong(object objeto)
 	    {
-		    return (objeto != null) ? Convert.ToInt64(objeto) : long.MinValue;
+		    return (objeto != null && objeto != DBNull.Value) ? Convert.ToInt64(objeto) : long.MinValue;
 	    }
 
 	    public string MinValueString(object objeto)
@@ -273,7 +268,7 @@ namespace TaskControl.Persistencia.AcessoDadosBase
 
 	    public double MinValueDouble(object objeto)
 	    {
-		    return (objeto != null) ? Convert.ToDouble(objeto) : double.MinValue;
+		    return (objeto != null && objeto != DBNull.Value) ? Convert.ToDouble(objeto) : double.MinValue;
 	    }
 
 	    public bool MinValueBoolean(object objeto)
