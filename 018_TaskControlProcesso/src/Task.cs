@@ -77,8 +77,8 @@ namespace TaskControl.Processo
 
                 t.Codigo = Convert.ToInt32(nodeTask.SelectSingleNode("codigo").InnerText);
                 t.CodigoGrupo = Convert.ToInt32(nodeTask.SelectSingleNode("codigoGrupo").InnerText);
-                t.DataFim = Convert.ToDateTime(nodeTask.SelectSingleNode("dataFim").InnerText);
-                t.DataInicio = Convert.ToDateTime(nodeTask.SelectSingleNode("dataInicio").InnerText);
+                t.DataFim = ObtemDataXml(nodeTask.SelectSingleNode("dataFim").InnerText);
+                t.DataInicio = ObtemDataXml(nodeTask.SelectSingleNode("dataInicio").InnerText);
                 t.DependeAlguem = (Dependencia)Convert.ToInt32(nodeTask.SelectSingleNode("dependeAlguem").InnerText);
                 t.Descricao = nodeTask.SelectSingleNode("descricao").InnerText;
                 t.Nome = nodeTask.SelectSingleNode("nome").InnerText;
@@ -111,8 +111,16 @@ namespace TaskControl.Processo
             return t;
         }
 
+        private static DateTime ObtemDataXml(String texto)
+        {
+            DateTime data;
+            if(DateTime.TryParseExact(texto, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out data))
+                return data;
+            return Convert.ToDateTime(texto);
+        }
+
         /// <summary>
-        /// The XML is built by string concatenation. Only descricao, nome and observacoes escape
+        /// The XML is built by string concatenation. The text fields and attachment fields escape
         /// &amp;, &lt; and &gt;. Descricao and observacoes must not be null, while a null nome is
         /// written as empty.
         /// </summary>
@@ -141,10 +149,10 @@ namespace TaskControl.Processo
                         // saved.
                         xmlTask += "<buffer>" + Util.ObtemStringBytes( t.ObtemBufferAnexo(a.Codigo)  ) + "</buffer>";
                         xmlTask += "<codigo>" + a.Codigo.ToString() + "</codigo>";
-                        xmlTask += "<local>" + a.Local + "</local>";
-                        xmlTask += "<nomeArquivo>" + a.NomeArquivo + "</nomeArquivo>";
-                        xmlTask += "<tamanho>" + a.Tamanho + "</tamanho>";
-                        xmlTask += "<tipo>" + a.Tipo + "</tipo>";
+                        xmlTask += "<local>" + (a.Local ?? String.Empty).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + "</local>";
+                        xmlTask += "<nomeArquivo>" + (a.NomeArquivo ?? String.Empty).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + "</nomeArquivo>";
+                        xmlTask += "<tamanho>" + (a.Tamanho ?? String.Empty).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + "</tamanho>";
+                        xmlTask += "<tipo>" + (a.Tipo ?? String.Empty).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + "</tipo>";
                         xmlTask += "</anexo>";
                     }
 
@@ -153,9 +161,8 @@ namespace TaskControl.Processo
 
                 xmlTask += "<codigo>" + task.Codigo.ToString() + "</codigo>";
                 xmlTask += "<codigoGrupo>" + task.CodigoGrupo.ToString() + "</codigoGrupo>";
-                // Dates are written as dd/MM/yyyy HH:mm:ss. The import reads them back with
-                // Convert.ToDateTime under the current culture, so both sides must agree on this
-                // format.
+                // Dates are written as dd/MM/yyyy HH:mm:ss. The import reads them back with this
+                // exact format first, so both sides must agree on this format.
                 xmlTask += "<dataFim>" + task.DataFim.ToString("dd/MM/yyyy HH:mm:ss") + "</dataFim>";
                 xmlTask += "<dataInicio>" + task.DataInicio.ToString("dd/MM/yyyy HH:mm:ss") + "</dataInicio>";
                 xmlTask += "<dependeAlguem>" + Convert.ToString((int)task.DependeAlguem) + "</dependeAlguem>";
