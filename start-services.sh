@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# Starts the local services: MariaDB on 127.0.0.1:3306 with the BradeNo database (schema of 013), and nginx
-# on http://127.0.0.1:8380 in front of Mono's FastCGI server, which hosts the update service (009) at
+# Starts the local services: MariaDB on 127.0.0.1:3306 with the BradeNo database (schema in BradeNo.Persistance/sql), and nginx
+# on http://127.0.0.1:8380 in front of Mono's FastCGI server, which hosts the update service at
 # /EasyTaskControlUpdateService/ and the error-report stand-in (stubs/ErrorReportService) at /EmailSenderWS/.
 # A service that already runs is left as it is; the schema is applied every time (it keeps existing data).
 set -euo pipefail
@@ -17,9 +17,9 @@ CREATE DATABASE IF NOT EXISTS bradeno CHARACTER SET utf8mb4;
 CREATE USER IF NOT EXISTS 'bradeno'@'127.0.0.1' IDENTIFIED BY 'bradeno';
 GRANT ALL ON bradeno.* TO 'bradeno'@'127.0.0.1';
 SQL
-mariadb -uroot bradeno < 013_BradeNoPersistance/sql/BradeNo.sql
+mariadb -uroot bradeno < BradeNo.Persistance/sql/BradeNo.sql
 
-SITE=009_EasyTaskControlUpdateService
+SITE=EasyTaskControl.UpdateService
 [ -f $SITE/src/bin/EasyTaskControl.UpdateService.dll ] || dotnet build $SITE/EasyTaskControl.UpdateService.csproj -nologo -v q -clp:ErrorsOnly
 if ! up 9071; then
   nohup fastcgi-mono-server4 /socket=tcp:127.0.0.1:9071 \

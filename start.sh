@@ -3,9 +3,9 @@
 # services (stubs/) and runs the exe under Mono from its output folder.
 set -euo pipefail
 cd "$(dirname "$0")"
-EXE=001_EasyTaskControl/bin/Debug/EasyTaskControl.exe
+EXE=EasyTaskControl/bin/Debug/EasyTaskControl.exe
 if [ ! -f "$EXE" ] || [ -n "$(find 0*/src 0*/*.csproj stubs -newer "$EXE" \( -name '*.cs' -o -name '*.resx' -o -name '*.csproj' \) 2>/dev/null | head -1)" ]; then
-  dotnet build 001_EasyTaskControl/EasyTaskControl.csproj -nologo -v q -clp:ErrorsOnly
+  dotnet build EasyTaskControl/EasyTaskControl.csproj -nologo -v q -clp:ErrorsOnly
 fi
 if [ -z "${DISPLAY:-}" ]; then
   Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
@@ -16,5 +16,5 @@ if [ -f start-services.sh ]; then bash start-services.sh; fi
 bash stubs/smtp/start-smtp.sh
 bash stubs/printer/setup-printer.sh
 export PATH="$PWD/stubs/iexplore:$PATH"
-cd 001_EasyTaskControl/bin/Debug
+cd EasyTaskControl/bin/Debug
 MONO_IOMAP=all exec mono EasyTaskControl.exe "$@"

@@ -1,5 +1,5 @@
 <%@ WebService Language="C#" Class="SendEmail" %>
-// Stand-in for the outside error-report service the exception control posts to (006 EmailSender/SendEmail.cs):
+// Stand-in for the outside error-report service the exception control posts to (EasyTaskControl.ExceptionControl EmailSender/SendEmail.cs):
 // its one operation, Send, hands the message on to the SMTP server named in Web.config (127.0.0.1).
 using System;
 using System.IO;

@@ -1,5 +1,5 @@
 // Stand-in for the ADOX and ADODB COM interop assemblies (Microsoft ADO Ext. for DDL and Security, Microsoft ActiveX
-// Data Objects): the catalog members 003 DbUpdate and 007 AcessoDadosBase call, working on the database through the Jet
+// Data Objects): the catalog members DbUpdate and AcessoDadosBase call, working on the database through the Jet
 // stand-in (JetDatabase.cs). Stored queries appended through Procedures are kept in the file's MSysQueries table.
 using System;
 using System.Collections;

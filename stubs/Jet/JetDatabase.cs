@@ -1,6 +1,6 @@
 // Stand-in for the Jet database engine (Microsoft.Jet.OLEDB.4.0): the .mdb file is an SQLite database reached through
 // Mono.Data.Sqlite, and the stored queries are kept inside it, in the table MSysQueries. Compiled into the ADOX/ADODB
-// stand-in and, with the OLE DB stand-in, into 007.
+// stand-in and, with the OLE DB stand-in, into EasyTaskControl.Persistencia.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

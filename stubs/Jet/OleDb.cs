@@ -1,4 +1,4 @@
-// Stand-in for System.Data.OleDb with the Jet provider: the members 007 AcessoDadosBase calls, compiled into 007 from
+// Stand-in for System.Data.OleDb with the Jet provider: the members AcessoDadosBase calls, compiled into EasyTaskControl.Persistencia from
 // source (they take precedence over the framework's own, CS0436). Commands run on the Jet stand-in (JetDatabase.cs);
 // a StoredProcedure command runs the stored query of that name.
 using System;
@@ -21,7 +21,7 @@ namespace System.Data.OleDb
 
         public void Close() { Conexao.Close(); }
 
-        /// <summary>The rows carry the OLE DB schema columns at the positions 007 reads them from.</summary>
+        /// <summary>The rows carry the OLE DB schema columns at the positions AcessoDadosBase reads them from.</summary>
         public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
         {
             DataTable tabela = new DataTable();

@@ -1,6 +1,6 @@
 // Stand-in for the WebBrowser control (Internet Explorer): Mono's WebBrowser has no engine here and shows nothing.
 // This one shows the HTML it is given as text (tags dropped, line breaks and table cells kept, entities decoded)
-// and prints that text through the printing dialogs. Compiled into 001 (EasyTaskControl.csproj).
+// and prints that text through the printing dialogs. Compiled into EasyTaskControl (EasyTaskControl.csproj).
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Net;

@@ -13,7 +13,7 @@ using Pr = EasyTaskControl.Processo;
 
 namespace EasyTaskControl.Tests.Processos
 {
-    /// <summary>The operations of 008 against a fresh database (BancoNovo); the language comes from Configuracoes.xml, restored after each test.</summary>
+    /// <summary>The operations of EasyTaskControl.Processo against a fresh database (BancoNovo); the language comes from Configuracoes.xml, restored after each test.</summary>
     public class ProcessoTests : IClassFixture<BancoNovo>, IDisposable
     {
         static readonly string xml = Path.Combine(Application.StartupPath, "Configuracoes.xml");

@@ -13,7 +13,7 @@ using Xunit;
 namespace EasyTaskControl.Tests.UpdateService
 {
     /// <summary>
-    /// Needs start-services.sh: MariaDB with the BradeNo schema, the update service (009) on 127.0.0.1:8380.
+    /// Needs start-services.sh: MariaDB with the BradeNo schema, the update service on 127.0.0.1:8380.
     /// </summary>
     public class UpdateServiceTests
     {
@@ -26,7 +26,7 @@ namespace EasyTaskControl.Tests.UpdateService
             AppDomain domain = AppDomain.CreateDomain("BradeNo", null, new AppDomainSetup
             {
                 ApplicationBase = bin,
-                ConfigurationFile = Path.Combine(bin, "../../../009_EasyTaskControlUpdateService/src/Web.config")
+                ConfigurationFile = Path.Combine(bin, "../../../EasyTaskControl.UpdateService/src/Web.config")
             });
             try
             {
