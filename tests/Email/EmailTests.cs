@@ -94,7 +94,7 @@ namespace EasyTaskControl.Tests.Mail
 
             new Processo.Task().EnviaEmailReportTask(NovoEmail(destino), tasks, Languages.Portuguese, detalhado);
 
-            // The attachment keeps accented letters (issue 11).
+            // The attachment keeps accented letters.
             Match anexo = Regex.Match(Recebidos(destino).Single(), @"filename=\w+" + Regex.Escape(extensao) + @"\s+([A-Za-z0-9+/=\s]+)");
             string texto = Encoding.UTF8.GetString(Convert.FromBase64String(anexo.Groups[1].Value));
             if (detalhado) texto = new System.Windows.Forms.RichTextBox { Rtf = texto }.Text;

@@ -12,7 +12,7 @@ using Configs = EasyTaskControl.Entidade.Configuracoes.System;
 
 namespace EasyTaskControl.Tests.UI
 {
-    /// <summary>The forms that the task window and the settings open (issue 6), each from its menu or button.</summary>
+    /// <summary>The forms that the task window and the settings open, each from its menu or button.</summary>
     public class JanelasTests : TelaTestes
     {
         static ListViewItem Item(ListView lista, string texto) => lista.Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == texto));

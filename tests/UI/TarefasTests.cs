@@ -9,7 +9,7 @@ using static EasyTaskControl.Tests.UI.Programa;
 
 namespace EasyTaskControl.Tests.UI
 {
-    /// <summary>The jobs of the main window and its task window (issue 5), done as a user does them.</summary>
+    /// <summary>The jobs of the main window and its task window, done as a user does them.</summary>
     public class TarefasTests : TelaTestes
     {
         [Fact]
@@ -156,7 +156,7 @@ namespace EasyTaskControl.Tests.UI
         [Fact]
         public void A_related_task_is_chosen_in_its_dialog_and_removed()
         {
-            // The related task sits in a group whose code is the task's own (issue 13).
+            // The related task sits in a group whose code is the task's own.
             Entidade.Task a = NovaTask("Fundação");
             for (int grupos = NovoGrupo("Andaime").Codigo, tasks = a.Codigo; grupos != tasks; )
                 if (grupos < tasks) grupos = NovoGrupo("Andaime").Codigo; else tasks = NovaTask("Andaime").Codigo;
@@ -358,7 +358,7 @@ namespace EasyTaskControl.Tests.UI
                 p.Respostas.Enqueue(f => { Campo<ComboBox>(f, "cmbFileType").SelectedItem = "Txt"; p.Clica(f, "cmdOK"); });
                 p.Clica(p.Main, "toolStripMenuItem11");
                 Assert.Equal(new[] { a.Codigo + "_Caixas.Txt", b.Codigo + "_Frete.Txt" }.OrderBy(n => n), Directory.GetFiles(pasta).Select(Path.GetFileName).OrderBy(n => n));
-                // The task's RTF and the text file keep accented letters (issue 11).
+                // The task's RTF and the text file keep accented letters.
                 string texto = File.ReadAllText(Path.Combine(pasta, b.Codigo + "_Frete.Txt"));
                 Assert.Contains("Nome: Frete\nGrupo: Mudança\n", texto);
                 Assert.Contains("Descrição da Task\n", texto);
@@ -416,7 +416,7 @@ namespace EasyTaskControl.Tests.UI
         [Fact]
         public void The_language_chosen_in_the_settings_is_applied_and_kept_after_a_restart()
         {
-            // The settings panels and the task window's tabs are translated by control name (issue 12), also as a window opens (issue 16).
+            // The settings panels and the task window's tabs are translated by control name, also as a window opens.
             Func<Programa, frmConfiguracoes, string> sentido = (p, janela) =>
                 p.Na(() => Campo<Control>(Campo<Configurations.UcConfigSorting>(janela, "ucConfigSorting1"), "UcConfigSorting_lblSentido").Text);
             Func<Programa, string> iniciar = p => p.Na(() => Campo<Control>(Campo<UcEffort>(p.Tasks, "ucEffort1"), "ucEffort_cmdIniciar").Text);
