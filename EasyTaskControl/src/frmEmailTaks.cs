@@ -371,7 +371,7 @@ namespace EasyTaskControl
             // value is added to the running total.
             item.SubItems.Add((fileInfo.Length / 1024.0).ToString("N2"));
             item.Tag = fileInfo.Length / 1024.0;
-            this.tamanhoAnexos += Convert.ToDouble(fileInfo.Length / 1024.0);
+            this.tamanhoAnexos += fileInfo.Length / 1024.0;
             lblTotalBytes.Text = this.tamanhoAnexos.ToString("N2") + " Kb";
             lstAnexos.Items.Add(item);
         }
