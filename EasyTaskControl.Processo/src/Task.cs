@@ -1543,7 +1543,9 @@ namespace EasyTaskControl.Processo
 
                     anexo.Buffer = new MemoryStream(buffer);
 
-                    email.Anexos.Add(anexo);
+                    // A resend passes no tasks: the stored e-mail already holds its report.
+                    if (listaTasks.Count > 0)
+                        email.Anexos.Add(anexo);
 
                     mail = GetObjectMailMessageTask(email);
 

@@ -107,9 +107,9 @@ namespace EasyTaskControl.UpdateService
         [System.Web.Services.Protocols.SoapHeader("UpdateServiceValidationCredentials")]
         public bool CheckNewVersion(string currentVersion)
         {
-            // The user and password are lowercased before comparison, so the header values match
-            // regardless of case.
-            if (UpdateServiceValidationCredentials.User.ToLowerInvariant() != "easytaskcontrolsystem" || UpdateServiceValidationCredentials.Pass.ToLowerInvariant() != "<service-password>")
+            // The header must carry the user and password of the Web.config settings exactly, case
+            // included.
+            if (UpdateServiceValidationCredentials.User != ConfigurationManager.AppSettings["UpdateServiceUser"] || UpdateServiceValidationCredentials.Pass != ConfigurationManager.AppSettings["UpdateServicePassword"])
                 throw new Exception("Validation error. System not authenticated to use this WebService");
 
             if (string.IsNullOrEmpty(currentVersion.Trim()))

@@ -121,8 +121,10 @@ namespace EasyTaskControl
             }
             else
             {
-                LoadTaskList();
+                // The schedules come first, as after each change below: LoadTaskList leaves the
+                // scheduling panel enabled when the list holds any.
                 LoadExistingSchedules();
+                LoadTaskList();
                 LoadTypeOfRepetition();
             }
         }
@@ -378,8 +380,8 @@ namespace EasyTaskControl
         #region MÉTODOS
 
         /// <summary>
-        /// Order: store the schedule, rebuild the tree (a scheduled task leaves the pending list),
-        /// rebuild the schedule list, reset the form out of edit mode, then call
+        /// Order: store the schedule, rebuild the schedule list, rebuild the tree (a scheduled task
+        /// leaves the pending list), reset the form out of edit mode, then call
         /// TaskSchedule.LoadScheduledTasks.
         /// </summary>
         private void SaveSchedule()
@@ -392,8 +394,8 @@ namespace EasyTaskControl
                     //ENVIA AS INFORMAÇÕES PARA ARMAZENAR O NOVO SCHEDULE
                     var task = new Processo.TaskSchedule();
                     task.SalvaSchedule(newSchedule);
-                    LoadTaskList();
                     LoadExistingSchedules();
+                    LoadTaskList();
                     LimpaFormularioSchedule();
                     TaskSchedule.LoadScheduledTasks();
                 }
@@ -751,10 +753,10 @@ namespace EasyTaskControl
                     type = Entidade.Comum.Comum.TipoOrdenacoes.Data;
                     break;
                 case 3:
-                    type = Entidade.Comum.Comum.TipoOrdenacoes.Data;
+                    type = Entidade.Comum.Comum.TipoOrdenacoes.Alfabetica;
                     break;
                 case 4:
-                    type = Entidade.Comum.Comum.TipoOrdenacoes.Alfabetica;
+                    type = Entidade.Comum.Comum.TipoOrdenacoes.Data;
                     break;
                 default:
                     type = Entidade.Comum.Comum.TipoOrdenacoes.Alfabetica;

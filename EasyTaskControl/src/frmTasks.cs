@@ -440,8 +440,8 @@ namespace EasyTaskControl
         {
             try
             {
-                // Redraw is turned off for the rebuild and turned back on at the end; if an
-                // exception is thrown, the catch block does not turn it back on.
+                // Redraw is turned off for the rebuild and turned back on at the end, or in the
+                // catch block if an exception is thrown.
                 SuspendLayOutCustom(tvTasks.Handle, false);
 
                 TreeNode selectedNode = tvTasks.SelectedNode;
@@ -491,16 +491,16 @@ namespace EasyTaskControl
                             if (parent.Nodes.Count > 0)
                             {
                                     // Picks a neighbour of the vanished node's old index, clamped
-                                    // to the parent's range. Example: old Index 3 with 2 children
-                                    // left checks child 1 first, then child 1 again, then scans
-                                    // all.
+                                    // to the parent's range, and selects the node it checked.
+                                    // Example: old Index 3 with 2 children left checks child 1
+                                    // first, then child 1 again, then scans all.
                                     if(parent.Nodes[selectedNode.Index > 0 ? selectedNode.Index-1 > parent.Nodes.Count-1 ? parent.Nodes.Count-1 : selectedNode.Index-1 : selectedNode.Index ].Tag.ToString() == 
                                         selectedNode.Tag.ToString())
-                                        tvTasks.SelectedNode = parent.Nodes[selectedNode.Index > 0 ? selectedNode.Index-1 : selectedNode.Index];
+                                        tvTasks.SelectedNode = parent.Nodes[selectedNode.Index > 0 ? selectedNode.Index-1 > parent.Nodes.Count-1 ? parent.Nodes.Count-1 : selectedNode.Index-1 : selectedNode.Index];
                                     else 
                                     if (parent.Nodes[selectedNode.Index < parent.Nodes.Count ? selectedNode.Index : parent.Nodes.Count- 1].Tag.ToString() ==
                                         selectedNode.Tag.ToString())
-                                            tvTasks.SelectedNode = parent.Nodes[selectedNode.Index <= parent.Nodes.Count ? selectedNode.Index : parent.Nodes.Count];
+                                            tvTasks.SelectedNode = parent.Nodes[selectedNode.Index < parent.Nodes.Count ? selectedNode.Index : parent.Nodes.Count- 1];
                                     else
                                     {
                                         bool achou = false;
@@ -532,6 +532,7 @@ namespace EasyTaskControl
             }
             catch (Exception ex)
             {
+                SuspendLayOutCustom(tvTasks.Handle, true);
                 ExceptionControl.ExceptionHandler.HandleException(new ExceptionControl.ApplicationException(ex, "Ocorreu um erro ao carregar a lista de tasks", new ExceptionControl.Entity.EntWindow("frmTasks", "CarregaListaTasks()", "Carrega as listas de tasks"), ExceptionControl.SystemException.Criticality.Low));
                 MessageBox.Show(Translator.Translate("Msg93", "Ocorreu um erro durante o processo") + "\r\n" + Comum.Util.ObtemInnerException(ex, false), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }

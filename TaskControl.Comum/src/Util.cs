@@ -183,9 +183,8 @@ namespace TaskControl.Comum
         private static string GetPathXmlConfiguracoes()
         {
             // The lower-cased startup path with "bin\debug" removed, so a debug run uses the
-            // project folder. The file name is appended directly, so a path left without a
-            // trailing separator is joined to it.
-            return Application.StartupPath.ToLowerInvariant().Replace(@"bin\debug", "") + "Configuracoes.xml";
+            // project folder; the file name goes inside that folder.
+            return Path.Combine(Application.StartupPath.ToLowerInvariant().Replace(@"bin\debug", ""), "Configuracoes.xml");
         }
         /// <summary>
         /// FileMode.Create overwrites any existing settings file. Every type writes to the same

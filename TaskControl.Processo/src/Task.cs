@@ -1033,7 +1033,9 @@ namespace TaskControl.Processo
 
                     anexoCorpoEmail.Buffer = new MemoryStream(fileData);
 
-                    email.Anexos.Add(anexoCorpoEmail);
+                    // A resend passes no tasks: the stored e-mail already holds its report.
+                    if (listaTasks.Count > 0)
+                        email.Anexos.Add(anexoCorpoEmail);
 
                     objMailMessage = GetObjectMailMessageTask(email);
 
@@ -1107,9 +1109,8 @@ namespace TaskControl.Processo
         }
 
         /// <summary>
-        /// The stored e-mail is loaded again and its account is refreshed by address. The report is
-        /// rebuilt from an empty list, so only the template with a total of 0 is attached, next to
-        /// the stored attachments.
+        /// The stored e-mail is loaded again and its account is refreshed by address, and sent with
+        /// the stored attachments only.
         /// </summary>
         public void ReenviarEmailReportTask(int idEmail, Languages currentLanguage)
         {

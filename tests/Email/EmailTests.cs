@@ -79,6 +79,8 @@ namespace EasyTaskControl.Tests.Mail
             processo.ReenviarEmailReportTask(enviado.Codigo, Languages.English);
             Assert.Equal(2, Recebidos(destino).Length);
             Assert.Contains(Recebidos(destino), m => m.Contains("nota.txt"));
+            // The resent e-mail carries the stored attachments and no new report.
+            Assert.All(Recebidos(destino), m => Assert.Equal(2, Regex.Matches(m, "filename=").Count));
 
             processo.ExcluiEmailEnviado(enviado.Codigo);
             Assert.Single(processo.ListaEmailsEnviados(new FiltroEmail { Status = EmailStatus.Todos }), e => e.Destino == destino);

@@ -391,29 +391,6 @@ namespace EasyTaskControl.Tests.UI
         }
 
         [Fact]
-        public void A_full_schedule_is_created_in_the_schedule_window()
-        {
-            Entidade.Task task = NovaTask("Backup semanal");
-            using (Programa p = new Programa())
-            {
-                p.Clica(p.Main, "agendarTaskScheduleToolStripMenuItem");
-                frmAgendarTasks agenda = p.Janela<frmAgendarTasks>();
-                p.Na(() =>
-                {
-                    TreeView tasks = Campo<TreeView>(agenda, "tvTasks");
-                    tasks.SelectedNode = No(tasks, task.Codigo);
-                    Campo<DateTimePicker>(agenda, "txtData").Value = Campo<DateTimePicker>(agenda, "txtHora").Value = new DateTime(2030, 1, 7, 8, 0, 0);
-                    Campo<CheckBox>(agenda, "frmAgend_ckRepetir").Checked = true;
-                    Campo<RadioButton>(agenda, "frmAgend_opDiaSemana").Checked = true;
-                });
-                p.Clica(agenda, "frmAgend_cmdSalvar");
-                Entidade.TaskSchedule agendado = processo.GetTaskScheduled(task.Codigo);
-                Assert.Equal((new DateTime(2030, 1, 7, 8, 0, 0), Entidade.TaskSchedule.RepeticaoSchedule.DiaDaSemana), (agendado.ProximaExecucao, agendado.Repeticao));
-                Assert.Contains(task.Codigo + " - Backup semanal", p.Na(() => Campo<ListView>(agenda, "frmAgend_lstSchedules").Items.Cast<ListViewItem>().Select(i => i.Text).ToList()));
-            }
-        }
-
-        [Fact]
         public void The_language_chosen_in_the_settings_is_applied_and_kept_after_a_restart()
         {
             // The settings panels and the task window's tabs are translated by control name, also as a window opens.
@@ -442,6 +419,51 @@ namespace EasyTaskControl.Tests.UI
                 Assert.Equal(("Direction", "Start"), (sentido(p, configuracoes), iniciar(p)));
                 salva(p, configuracoes, Entidade.Comum.Translating.Languages.Portuguese);
                 Assert.Equal("Sentido", sentido(p, configuracoes));
+            }
+        }
+    }
+
+    /// <summary>The schedule window, on a database of its own, so that every task in it can be scheduled.</summary>
+    public class AgendaTests : TelaTestes
+    {
+        [Fact]
+        public void A_full_schedule_is_created_in_the_schedule_window()
+        {
+            Entidade.Task task = NovaTask("Backup semanal");
+            using (Programa p = new Programa())
+            {
+                // Schedules the one task left in a schedule window opened anew, which then still lets the schedules be edited.
+                Func<Entidade.Task, DateTime, frmAgendarTasks> agenda = (tarefa, data) =>
+                {
+                    p.Clica(p.Main, "agendarTaskScheduleToolStripMenuItem");
+                    frmAgendarTasks janela = p.Janela<frmAgendarTasks>();
+                    p.Na(() =>
+                    {
+                        TreeView tasks = Campo<TreeView>(janela, "tvTasks");
+                        tasks.SelectedNode = No(tasks, tarefa.Codigo);
+                        Campo<DateTimePicker>(janela, "txtData").Value = Campo<DateTimePicker>(janela, "txtHora").Value = data;
+                        Campo<CheckBox>(janela, "frmAgend_ckRepetir").Checked = true;
+                        Campo<RadioButton>(janela, "frmAgend_opDiaSemana").Checked = true;
+                    });
+                    p.Clica(janela, "frmAgend_cmdSalvar");
+                    Assert.True(p.Na(() => Campo<GroupBox>(janela, "frmAgend_grpProgramar").Enabled));
+                    return janela;
+                };
+                agenda(task, new DateTime(2030, 1, 7, 8, 0, 0));
+                Entidade.TaskSchedule agendado = processo.GetTaskScheduled(task.Codigo);
+                Assert.Equal((new DateTime(2030, 1, 7, 8, 0, 0), Entidade.TaskSchedule.RepeticaoSchedule.DiaDaSemana), (agendado.ProximaExecucao, agendado.Repeticao));
+                Entidade.Task limpeza = NovaTask("Limpeza");
+                frmAgendarTasks segunda = agenda(limpeza, new DateTime(2029, 12, 8, 8, 0, 0));
+                ListView lista = p.Na(() => Campo<ListView>(segunda, "frmAgend_lstSchedules"));
+                Assert.Contains(task.Codigo + " - Backup semanal", p.Na(() => lista.Items.Cast<ListViewItem>().Select(i => i.Text).ToList()));
+
+                // The next execution sorts as a date and the status as text.
+                p.Chama(segunda, "lstSchedules_ColumnClick", lista, new ColumnClickEventArgs(4));
+                Assert.Equal(limpeza.Codigo + " - Limpeza", p.Na(() => lista.Items[0].Text));
+                p.Chama(segunda, "lstSchedules_ColumnClick", lista, new ColumnClickEventArgs(3));
+
+                p.Clica(p.Main, "agendarTaskScheduleToolStripMenuItem");
+                Assert.True(p.Na(() => Campo<GroupBox>(p.Janela<frmAgendarTasks>(), "frmAgend_grpProgramar").Enabled));
             }
         }
     }

@@ -83,6 +83,7 @@ namespace EasyTaskControl.Tests.UpdateService
         public void CheckNewVersion_faults_for_wrong_credentials_or_empty_version()
         {
             Assert.Contains("Validation error", CheckNewVersion("9.9", "someone"));
+            Assert.Contains("Validation error", CheckNewVersion("9.9", "EasyTaskControlSystem"));
             Assert.Contains("could not be null or empty", CheckNewVersion(" "));
         }
 

@@ -15,7 +15,7 @@ namespace BradeNo.Persistance.BasePersistance
     {
         protected string comando = string.Empty;
         private MySqlConnection connection;
-        private MySqlCommand command;
+        protected MySqlCommand command;
         protected MySqlDataReader reader;
         protected string sqlStatement;
         private MySqlDataAdapter adapter;
