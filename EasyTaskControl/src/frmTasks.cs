@@ -494,13 +494,15 @@ namespace EasyTaskControl
                                     // to the parent's range, and selects the node it checked.
                                     // Example: old Index 3 with 2 children left checks child 1
                                     // first, then child 1 again, then scans all.
-                                    if(parent.Nodes[selectedNode.Index > 0 ? selectedNode.Index-1 > parent.Nodes.Count-1 ? parent.Nodes.Count-1 : selectedNode.Index-1 : selectedNode.Index ].Tag.ToString() == 
+                                    int anterior = selectedNode.Index > 0 ? selectedNode.Index-1 > parent.Nodes.Count-1 ? parent.Nodes.Count-1 : selectedNode.Index-1 : selectedNode.Index;
+                                    int atual = selectedNode.Index < parent.Nodes.Count ? selectedNode.Index : parent.Nodes.Count- 1;
+                                    if(parent.Nodes[anterior].Tag.ToString() == 
                                         selectedNode.Tag.ToString())
-                                        tvTasks.SelectedNode = parent.Nodes[selectedNode.Index > 0 ? selectedNode.Index-1 > parent.Nodes.Count-1 ? parent.Nodes.Count-1 : selectedNode.Index-1 : selectedNode.Index];
+                                        tvTasks.SelectedNode = parent.Nodes[anterior];
                                     else 
-                                    if (parent.Nodes[selectedNode.Index < parent.Nodes.Count ? selectedNode.Index : parent.Nodes.Count- 1].Tag.ToString() ==
+                                    if (parent.Nodes[atual].Tag.ToString() ==
                                         selectedNode.Tag.ToString())
-                                            tvTasks.SelectedNode = parent.Nodes[selectedNode.Index < parent.Nodes.Count ? selectedNode.Index : parent.Nodes.Count- 1];
+                                            tvTasks.SelectedNode = parent.Nodes[atual];
                                     else
                                     {
                                         bool achou = false;
